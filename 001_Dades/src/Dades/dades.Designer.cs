@@ -6,10 +6,10 @@ namespace GestioDespeses
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBDEPARTAMENT")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBDEPARTAMENT")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DBDEPARTAMENT : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DBDEPARTAMENT : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -33,7 +33,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDDEPARTAMENT
         {
@@ -47,7 +47,7 @@ namespace GestioDespeses
                 {
                     OnIDDEPARTAMENTChanging(value);
                     ReportPropertyChanging("IDDEPARTAMENT");
-                    _IDDEPARTAMENT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IDDEPARTAMENT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IDDEPARTAMENT");
                     OnIDDEPARTAMENTChanged();
                 }
@@ -60,7 +60,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DEPDESCRIPCIO
         {
@@ -72,7 +72,7 @@ namespace GestioDespeses
             {
                 OnDEPDESCRIPCIOChanging(value);
                 ReportPropertyChanging("DEPDESCRIPCIO");
-                _DEPDESCRIPCIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _DEPDESCRIPCIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("DEPDESCRIPCIO");
                 OnDEPDESCRIPCIOChanged();
             }
@@ -84,7 +84,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> DEPDATAALTA
         {
@@ -96,7 +96,7 @@ namespace GestioDespeses
             {
                 OnDEPDATAALTAChanging(value);
                 ReportPropertyChanging("DEPDATAALTA");
-                _DEPDATAALTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DEPDATAALTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DEPDATAALTA");
                 OnDEPDATAALTAChanged();
             }
@@ -108,7 +108,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> DEPDATABAIXA
         {
@@ -120,7 +120,7 @@ namespace GestioDespeses
             {
                 OnDEPDATABAIXAChanging(value);
                 ReportPropertyChanging("DEPDATABAIXA");
-                _DEPDATABAIXA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DEPDATABAIXA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DEPDATABAIXA");
                 OnDEPDATABAIXAChanged();
             }
@@ -136,21 +136,21 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUDEPARTAMENT", "DBUSUARI")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUDEPARTAMENT", "DBUSUARI")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBUSUARI> DBUSUARI
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBUSUARI> DBUSUARI
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBUSUARI>("SolicitudsModel.USUDEPARTAMENT", "DBUSUARI");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBUSUARI>("SolicitudsModel.USUDEPARTAMENT", "DBUSUARI");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBUSUARI>("SolicitudsModel.USUDEPARTAMENT", "DBUSUARI", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBUSUARI>("SolicitudsModel.USUDEPARTAMENT", "DBUSUARI", value);
                 }
             }
         }
@@ -162,10 +162,10 @@ namespace GestioDespeses
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBINCIDENCIES")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBINCIDENCIES")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DBINCIDENCIES : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DBINCIDENCIES : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -195,7 +195,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDINCIDENCIA
         {
@@ -209,7 +209,7 @@ namespace GestioDespeses
                 {
                     OnIDINCIDENCIAChanging(value);
                     ReportPropertyChanging("IDINCIDENCIA");
-                    _IDINCIDENCIA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IDINCIDENCIA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IDINCIDENCIA");
                     OnIDINCIDENCIAChanged();
                 }
@@ -222,7 +222,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String INCDESCRIPCIO
         {
@@ -234,7 +234,7 @@ namespace GestioDespeses
             {
                 OnINCDESCRIPCIOChanging(value);
                 ReportPropertyChanging("INCDESCRIPCIO");
-                _INCDESCRIPCIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _INCDESCRIPCIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("INCDESCRIPCIO");
                 OnINCDESCRIPCIOChanged();
             }
@@ -246,7 +246,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String INCESTAT
         {
@@ -258,7 +258,7 @@ namespace GestioDespeses
             {
                 OnINCESTATChanging(value);
                 ReportPropertyChanging("INCESTAT");
-                _INCESTAT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _INCESTAT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("INCESTAT");
                 OnINCESTATChanged();
             }
@@ -270,7 +270,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String INCRESPOSTA
         {
@@ -282,7 +282,7 @@ namespace GestioDespeses
             {
                 OnINCRESPOSTAChanging(value);
                 ReportPropertyChanging("INCRESPOSTA");
-                _INCRESPOSTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _INCRESPOSTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("INCRESPOSTA");
                 OnINCRESPOSTAChanged();
             }
@@ -294,7 +294,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime INCALTA
         {
@@ -306,7 +306,7 @@ namespace GestioDespeses
             {
                 OnINCALTAChanging(value);
                 ReportPropertyChanging("INCALTA");
-                _INCALTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _INCALTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("INCALTA");
                 OnINCALTAChanged();
             }
@@ -318,7 +318,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> INCTANCAT
         {
@@ -330,7 +330,7 @@ namespace GestioDespeses
             {
                 OnINCTANCATChanging(value);
                 ReportPropertyChanging("INCTANCAT");
-                _INCTANCAT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _INCTANCAT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("INCTANCAT");
                 OnINCTANCATChanged();
             }
@@ -342,7 +342,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDUSUARI
         {
@@ -354,7 +354,7 @@ namespace GestioDespeses
             {
                 OnIDUSUARIChanging(value);
                 ReportPropertyChanging("IDUSUARI");
-                _IDUSUARI = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IDUSUARI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IDUSUARI");
                 OnIDUSUARIChanged();
             }
@@ -366,7 +366,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String INCBREUDESCRIPCIO
         {
@@ -378,7 +378,7 @@ namespace GestioDespeses
             {
                 OnINCBREUDESCRIPCIOChanging(value);
                 ReportPropertyChanging("INCBREUDESCRIPCIO");
-                _INCBREUDESCRIPCIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _INCBREUDESCRIPCIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("INCBREUDESCRIPCIO");
                 OnINCBREUDESCRIPCIOChanged();
             }
@@ -394,7 +394,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "INCIDENCIAUSUARI", "DBUSUARI")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "INCIDENCIAUSUARI", "DBUSUARI")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -402,11 +402,11 @@ namespace GestioDespeses
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI").Value = value;
             }
         }
         /// <summary>
@@ -414,17 +414,17 @@ namespace GestioDespeses
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DBUSUARI> DBUSUARIReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DBUSUARI> DBUSUARIReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.INCIDENCIAUSUARI", "DBUSUARI", value);
                 }
             }
         }
@@ -435,10 +435,10 @@ namespace GestioDespeses
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBROLUSUARI")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBROLUSUARI")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DBROLUSUARI : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DBROLUSUARI : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -462,7 +462,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDROL
         {
@@ -476,7 +476,7 @@ namespace GestioDespeses
                 {
                     OnIDROLChanging(value);
                     ReportPropertyChanging("IDROL");
-                    _IDROL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IDROL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IDROL");
                     OnIDROLChanged();
                 }
@@ -489,7 +489,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ROLDESCRIPCIO
         {
@@ -501,7 +501,7 @@ namespace GestioDespeses
             {
                 OnROLDESCRIPCIOChanging(value);
                 ReportPropertyChanging("ROLDESCRIPCIO");
-                _ROLDESCRIPCIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ROLDESCRIPCIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ROLDESCRIPCIO");
                 OnROLDESCRIPCIOChanged();
             }
@@ -513,7 +513,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ROLMODIFICACIO
         {
@@ -525,7 +525,7 @@ namespace GestioDespeses
             {
                 OnROLMODIFICACIOChanging(value);
                 ReportPropertyChanging("ROLMODIFICACIO");
-                _ROLMODIFICACIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ROLMODIFICACIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ROLMODIFICACIO");
                 OnROLMODIFICACIOChanged();
             }
@@ -541,21 +541,21 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUARIROL", "DBUSUARI")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUARIROL", "DBUSUARI")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBUSUARI> DBUSUARI
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBUSUARI> DBUSUARI
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBUSUARI>("SolicitudsModel.USUARIROL", "DBUSUARI");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBUSUARI>("SolicitudsModel.USUARIROL", "DBUSUARI");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBUSUARI>("SolicitudsModel.USUARIROL", "DBUSUARI", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBUSUARI>("SolicitudsModel.USUARIROL", "DBUSUARI", value);
                 }
             }
         }
@@ -567,10 +567,10 @@ namespace GestioDespeses
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBSOLICITUD")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBSOLICITUD")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DBSOLICITUD : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DBSOLICITUD : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -606,7 +606,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDSOLICITUD
         {
@@ -620,7 +620,7 @@ namespace GestioDespeses
                 {
                     OnIDSOLICITUDChanging(value);
                     ReportPropertyChanging("IDSOLICITUD");
-                    _IDSOLICITUD = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IDSOLICITUD = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IDSOLICITUD");
                     OnIDSOLICITUDChanged();
                 }
@@ -633,7 +633,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SOLDESCRIPCIO
         {
@@ -645,7 +645,7 @@ namespace GestioDespeses
             {
                 OnSOLDESCRIPCIOChanging(value);
                 ReportPropertyChanging("SOLDESCRIPCIO");
-                _SOLDESCRIPCIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SOLDESCRIPCIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SOLDESCRIPCIO");
                 OnSOLDESCRIPCIOChanged();
             }
@@ -657,7 +657,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SOLDATAALTA
         {
@@ -669,7 +669,7 @@ namespace GestioDespeses
             {
                 OnSOLDATAALTAChanging(value);
                 ReportPropertyChanging("SOLDATAALTA");
-                _SOLDATAALTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SOLDATAALTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SOLDATAALTA");
                 OnSOLDATAALTAChanged();
             }
@@ -681,7 +681,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SOLESTAT
         {
@@ -693,7 +693,7 @@ namespace GestioDespeses
             {
                 OnSOLESTATChanging(value);
                 ReportPropertyChanging("SOLESTAT");
-                _SOLESTAT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SOLESTAT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SOLESTAT");
                 OnSOLESTATChanged();
             }
@@ -705,7 +705,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SOLDATAFI
         {
@@ -717,7 +717,7 @@ namespace GestioDespeses
             {
                 OnSOLDATAFIChanging(value);
                 ReportPropertyChanging("SOLDATAFI");
-                _SOLDATAFI = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SOLDATAFI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SOLDATAFI");
                 OnSOLDATAFIChanged();
             }
@@ -729,7 +729,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SOLNUMREGISTRE
         {
@@ -741,7 +741,7 @@ namespace GestioDespeses
             {
                 OnSOLNUMREGISTREChanging(value);
                 ReportPropertyChanging("SOLNUMREGISTRE");
-                _SOLNUMREGISTRE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SOLNUMREGISTRE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SOLNUMREGISTRE");
                 OnSOLNUMREGISTREChanged();
             }
@@ -753,7 +753,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Single SOLIMPORT
         {
@@ -765,7 +765,7 @@ namespace GestioDespeses
             {
                 OnSOLIMPORTChanging(value);
                 ReportPropertyChanging("SOLIMPORT");
-                _SOLIMPORT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SOLIMPORT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SOLIMPORT");
                 OnSOLIMPORTChanged();
             }
@@ -777,7 +777,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SOLMODIFICACIO
         {
@@ -789,7 +789,7 @@ namespace GestioDespeses
             {
                 OnSOLMODIFICACIOChanging(value);
                 ReportPropertyChanging("SOLMODIFICACIO");
-                _SOLMODIFICACIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SOLMODIFICACIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SOLMODIFICACIO");
                 OnSOLMODIFICACIOChanged();
             }
@@ -801,7 +801,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SOLACTIVA
         {
@@ -813,7 +813,7 @@ namespace GestioDespeses
             {
                 OnSOLACTIVAChanging(value);
                 ReportPropertyChanging("SOLACTIVA");
-                _SOLACTIVA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SOLACTIVA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SOLACTIVA");
                 OnSOLACTIVAChanged();
             }
@@ -825,7 +825,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SOLDATADESPESA
         {
@@ -837,7 +837,7 @@ namespace GestioDespeses
             {
                 OnSOLDATADESPESAChanging(value);
                 ReportPropertyChanging("SOLDATADESPESA");
-                _SOLDATADESPESA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SOLDATADESPESA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SOLDATADESPESA");
                 OnSOLDATADESPESAChanged();
             }
@@ -849,7 +849,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> IDUSUARI
         {
@@ -861,7 +861,7 @@ namespace GestioDespeses
             {
                 OnIDUSUARIChanging(value);
                 ReportPropertyChanging("IDUSUARI");
-                _IDUSUARI = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IDUSUARI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IDUSUARI");
                 OnIDUSUARIChanged();
             }
@@ -873,7 +873,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDTIPOLOGIA
         {
@@ -885,7 +885,7 @@ namespace GestioDespeses
             {
                 OnIDTIPOLOGIAChanging(value);
                 ReportPropertyChanging("IDTIPOLOGIA");
-                _IDTIPOLOGIA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IDTIPOLOGIA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IDTIPOLOGIA");
                 OnIDTIPOLOGIAChanged();
             }
@@ -897,7 +897,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IDCALENDARI
         {
@@ -909,7 +909,7 @@ namespace GestioDespeses
             {
                 OnIDCALENDARIChanging(value);
                 ReportPropertyChanging("IDCALENDARI");
-                _IDCALENDARI = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IDCALENDARI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IDCALENDARI");
                 OnIDCALENDARIChanged();
             }
@@ -921,7 +921,7 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SOLARXIU
         {
@@ -933,7 +933,7 @@ namespace GestioDespeses
             {
                 OnSOLARXIUChanging(value);
                 ReportPropertyChanging("SOLARXIU");
-                _SOLARXIU = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SOLARXIU = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SOLARXIU");
                 OnSOLARXIUChanged();
             }
@@ -949,49 +949,49 @@ namespace GestioDespeses
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "arxiuSolicitud", "DBARXIUSOLICITUD")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "arxiuSolicitud", "DBARXIUSOLICITUD")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBARXIUSOLICITUD> DBARXIUSOLICITUD
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBARXIUSOLICITUD> DBARXIUSOLICITUD
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBARXIUSOLICITUD>("SolicitudsModel.arxiuSolicitud", "DBARXIUSOLICITUD");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBARXIUSOLICITUD>("SolicitudsModel.arxiuSolicitud", "DBARXIUSOLICITUD");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBARXIUSOLICITUD>("SolicitudsModel.arxiuSolicitud", "DBARXIUSOLICITUD", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBARXIUSOLICITUD>("SolicitudsModel.arxiuSolicitud", "DBARXIUSOLICITUD", value);
                 }
             }
         }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "AUTORITZACIOSOLICITUD", "DBAUTORITZACIOSOLICITUD")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "AUTORITZACIOSOLICITUD", "DBAUTORITZACIOSOLICITUD")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBAUTORITZACIOSOLICITUD> DBAUTORITZACIOSOLICITUD
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBAUTORITZACIOSOLICITUD> DBAUTORITZACIOSOLICITUD
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBAUTORITZACIOSOLICITUD>("SolicitudsModel.AUTORITZACIOSOLICITUD", "DBAUTORITZACIOSOLICITUD");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DBAUTORITZACIOSOLICITUD>("SolicitudsModel.AUTORITZACIOSOLICITUD", "DBAUTORITZACIOSOLICITUD");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBAUTORITZACIOSOLICITUD>("SolicitudsModel.AUTORITZACIOSOLICITUD", "DBAUTORITZACIOSOLICITUD", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DBAUTORITZACIOSOLICITUD>("SolicitudsModel.AUTORITZACIOSOLICITUD", "DBAUTORITZACIOSOLICITUD", value);
                 }
             }
         }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "SOLCALENDARI", "DBCALENDARI")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "SOLCALENDARI", "DBCALENDARI")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -999,11 +999,11 @@ namespace GestioDespeses
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI").Value = value;
             }
         }
         /// <summary>
@@ -1011,24 +1011,24 @@ namespace GestioDespeses
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DBCALENDARI> DBCALENDARIReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DBCALENDARI> DBCALENDARIReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBCALENDARI>("SolicitudsModel.SOLCALENDARI", "DBCALENDARI", value);
                 }
             }
         }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "SOLICITUDTIPOLOGIA", "DBTIPOLOGIA")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "SOLICITUDTIPOLOGIA", "DBTIPOLOGIA")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -1036,11 +1036,11 @@ namespace GestioDespeses
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA").Value = value;
             }
         }
         /// <summary>
@@ -1048,24 +1048,24 @@ namespace GestioDespeses
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DBTIPOLOGIA> DBTIPOLOGIAReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DBTIPOLOGIA> DBTIPOLOGIAReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBTIPOLOGIA>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBTIPOLOGIA", value);
                 }
             }
         }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "soliciUsuari", "DBUSUARI")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "soliciUsuari", "DBUSUARI")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -1073,11 +1073,11 @@ namespace GestioDespeses
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI").Value = value;
             }
         }
         /// <summary>
@@ -1085,17 +1085,17 @@ namespace GestioDespeses
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DBUSUARI> DBUSUARIReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DBUSUARI> DBUSUARIReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GestioDespeses.DBUSUARI>("SolicitudsModel.soliciUsuari", "DBUSUARI", value);
                 }
             }
         }

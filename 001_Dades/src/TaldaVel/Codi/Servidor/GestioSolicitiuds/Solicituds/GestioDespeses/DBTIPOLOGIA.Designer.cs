@@ -7,8 +7,8 @@ namespace GestioDespeses {
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBTIPOLOGIA")]
-    public partial class DBTIPOLOGIA : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBTIPOLOGIA")]
+    public partial class DBTIPOLOGIA : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// No doc available.
         /// </summary>
@@ -25,7 +25,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int IDTIPOLOGIA {
             get {
@@ -35,7 +35,7 @@ namespace GestioDespeses {
                 if (_IDTIPOLOGIA != value) {
                     OnIDTIPOLOGIAChanging(value);
                     ReportPropertyChanging("IDTIPOLOGIA");
-                    _IDTIPOLOGIA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IDTIPOLOGIA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IDTIPOLOGIA");
                     OnIDTIPOLOGIAChanged();
                 }
@@ -48,7 +48,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string TIPDESCRIPCIO {
             get {
@@ -57,7 +57,7 @@ namespace GestioDespeses {
             set {
                 OnTIPDESCRIPCIOChanging(value);
                 ReportPropertyChanging("TIPDESCRIPCIO");
-                _TIPDESCRIPCIO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _TIPDESCRIPCIO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("TIPDESCRIPCIO");
                 OnTIPDESCRIPCIOChanged();
             }
@@ -69,7 +69,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public float TIPIMPORT {
             get {
@@ -78,7 +78,7 @@ namespace GestioDespeses {
             set {
                 OnTIPIMPORTChanging(value);
                 ReportPropertyChanging("TIPIMPORT");
-                _TIPIMPORT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TIPIMPORT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TIPIMPORT");
                 OnTIPIMPORTChanged();
             }
@@ -94,17 +94,17 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "SOLICITUDTIPOLOGIA", "DBSOLICITUD")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "SOLICITUDTIPOLOGIA", "DBSOLICITUD")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBSOLICITUD> DBSOLICITUD {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBSOLICITUD> DBSOLICITUD {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<DBSOLICITUD>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBSOLICITUD");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<DBSOLICITUD>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBSOLICITUD");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<DBSOLICITUD>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBSOLICITUD", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<DBSOLICITUD>("SolicitudsModel.SOLICITUDTIPOLOGIA", "DBSOLICITUD", value);
                 }
             }
         }

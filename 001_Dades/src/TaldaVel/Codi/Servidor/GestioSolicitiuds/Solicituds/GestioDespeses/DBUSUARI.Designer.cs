@@ -7,8 +7,8 @@ namespace GestioDespeses {
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBUSUARI")]
-    public partial class DBUSUARI : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SolicitudsModel", Name="DBUSUARI")]
+    public partial class DBUSUARI : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// No doc available.
         /// </summary>
@@ -37,7 +37,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int IDUSUARI {
             get {
@@ -47,7 +47,7 @@ namespace GestioDespeses {
                 if (_IDUSUARI != value) {
                     OnIDUSUARIChanging(value);
                     ReportPropertyChanging("IDUSUARI");
-                    _IDUSUARI = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _IDUSUARI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("IDUSUARI");
                     OnIDUSUARIChanged();
                 }
@@ -60,7 +60,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USUDNI {
             get {
@@ -69,7 +69,7 @@ namespace GestioDespeses {
             set {
                 OnUSUDNIChanging(value);
                 ReportPropertyChanging("USUDNI");
-                _USUDNI = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _USUDNI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("USUDNI");
                 OnUSUDNIChanged();
             }
@@ -81,7 +81,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USUCOGNOM {
             get {
@@ -90,7 +90,7 @@ namespace GestioDespeses {
             set {
                 OnUSUCOGNOMChanging(value);
                 ReportPropertyChanging("USUCOGNOM");
-                _USUCOGNOM = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _USUCOGNOM = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("USUCOGNOM");
                 OnUSUCOGNOMChanged();
             }
@@ -102,7 +102,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USUEMAIL {
             get {
@@ -111,7 +111,7 @@ namespace GestioDespeses {
             set {
                 OnUSUEMAILChanging(value);
                 ReportPropertyChanging("USUEMAIL");
-                _USUEMAIL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _USUEMAIL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("USUEMAIL");
                 OnUSUEMAILChanged();
             }
@@ -123,7 +123,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime USUALTA {
             get {
@@ -132,7 +132,7 @@ namespace GestioDespeses {
             set {
                 OnUSUALTAChanging(value);
                 ReportPropertyChanging("USUALTA");
-                _USUALTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _USUALTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("USUALTA");
                 OnUSUALTAChanged();
             }
@@ -144,7 +144,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USUCLAU {
             get {
@@ -153,7 +153,7 @@ namespace GestioDespeses {
             set {
                 OnUSUCLAUChanging(value);
                 ReportPropertyChanging("USUCLAU");
-                _USUCLAU = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _USUCLAU = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("USUCLAU");
                 OnUSUCLAUChanged();
             }
@@ -165,7 +165,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USUPREGUNTA {
             get {
@@ -174,7 +174,7 @@ namespace GestioDespeses {
             set {
                 OnUSUPREGUNTAChanging(value);
                 ReportPropertyChanging("USUPREGUNTA");
-                _USUPREGUNTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _USUPREGUNTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("USUPREGUNTA");
                 OnUSUPREGUNTAChanged();
             }
@@ -186,7 +186,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USURESPOSTA {
             get {
@@ -195,7 +195,7 @@ namespace GestioDespeses {
             set {
                 OnUSURESPOSTAChanging(value);
                 ReportPropertyChanging("USURESPOSTA");
-                _USURESPOSTA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _USURESPOSTA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("USURESPOSTA");
                 OnUSURESPOSTAChanged();
             }
@@ -207,7 +207,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string USUTELEFON {
             get {
@@ -216,7 +216,7 @@ namespace GestioDespeses {
             set {
                 OnUSUTELEFONChanging(value);
                 ReportPropertyChanging("USUTELEFON");
-                _USUTELEFON = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _USUTELEFON = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("USUTELEFON");
                 OnUSUTELEFONChanged();
             }
@@ -228,7 +228,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int IDROL {
             get {
@@ -237,7 +237,7 @@ namespace GestioDespeses {
             set {
                 OnIDROLChanging(value);
                 ReportPropertyChanging("IDROL");
-                _IDROL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IDROL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IDROL");
                 OnIDROLChanged();
             }
@@ -249,7 +249,7 @@ namespace GestioDespeses {
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int IDDEPARTAMENT {
             get {
@@ -258,7 +258,7 @@ namespace GestioDespeses {
             set {
                 OnIDDEPARTAMENTChanging(value);
                 ReportPropertyChanging("IDDEPARTAMENT");
-                _IDDEPARTAMENT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IDDEPARTAMENT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IDDEPARTAMENT");
                 OnIDDEPARTAMENTChanged();
             }
@@ -276,13 +276,13 @@ namespace GestioDespeses {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<DBDEPARTAMENT> DBDEPARTAMENTReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DBDEPARTAMENT> DBDEPARTAMENTReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT", value);
                 }
             }
         }
@@ -292,29 +292,29 @@ namespace GestioDespeses {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUDEPARTAMENT", "DBDEPARTAMENT")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUDEPARTAMENT", "DBDEPARTAMENT")]
         public DBDEPARTAMENT DBDEPARTAMENT {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBDEPARTAMENT>("SolicitudsModel.USUDEPARTAMENT", "DBDEPARTAMENT").Value = value;
             }
         }
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "INCIDENCIAUSUARI", "DBINCIDENCIES")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "INCIDENCIAUSUARI", "DBINCIDENCIES")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBINCIDENCIES> DBINCIDENCIES {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBINCIDENCIES> DBINCIDENCIES {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<DBINCIDENCIES>("SolicitudsModel.INCIDENCIAUSUARI", "DBINCIDENCIES");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<DBINCIDENCIES>("SolicitudsModel.INCIDENCIAUSUARI", "DBINCIDENCIES");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<DBINCIDENCIES>("SolicitudsModel.INCIDENCIAUSUARI", "DBINCIDENCIES", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<DBINCIDENCIES>("SolicitudsModel.INCIDENCIAUSUARI", "DBINCIDENCIES", value);
                 }
             }
         }
@@ -324,13 +324,13 @@ namespace GestioDespeses {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUARIROL", "DBROLUSUARI")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "USUARIROL", "DBROLUSUARI")]
         public DBROLUSUARI DBROLUSUARI {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI").Value = value;
             }
         }
         /// <summary>
@@ -338,30 +338,30 @@ namespace GestioDespeses {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<DBROLUSUARI> DBROLUSUARIReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DBROLUSUARI> DBROLUSUARIReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<DBROLUSUARI>("SolicitudsModel.USUARIROL", "DBROLUSUARI", value);
                 }
             }
         }
         /// <summary>
         /// No doc available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "soliciUsuari", "DBSOLICITUD")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SolicitudsModel", "soliciUsuari", "DBSOLICITUD")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DBSOLICITUD> DBSOLICITUD {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DBSOLICITUD> DBSOLICITUD {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<DBSOLICITUD>("SolicitudsModel.soliciUsuari", "DBSOLICITUD");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<DBSOLICITUD>("SolicitudsModel.soliciUsuari", "DBSOLICITUD");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<DBSOLICITUD>("SolicitudsModel.soliciUsuari", "DBSOLICITUD", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<DBSOLICITUD>("SolicitudsModel.soliciUsuari", "DBSOLICITUD", value);
                 }
             }
         }
