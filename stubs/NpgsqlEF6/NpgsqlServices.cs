@@ -23,7 +23,7 @@ namespace NpgsqlEF6
                 p.DbType = NpgsqlManifest.TipusDb(parametre.Value);
                 comanda.Parameters.Add(p);
             }
-            return CreateCommandDefinition(comanda);
+            return CreateCommandDefinition(new ComandaAmbMemoria(comanda));
         }
 
         protected override string GetDbProviderManifestToken(DbConnection connection)
