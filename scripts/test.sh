@@ -6,5 +6,10 @@ COM_PG="runuser -u postgres --"; [ "$(id -u)" = 0 ] || COM_PG="sudo -u postgres"
 scripts/setup.sh
 $COM_PG psql -qc "drop database if exists gestiodespeses_proves" 
 scripts/setup.sh gestiodespeses_proves
+# receptor SMTP local: desa el correu a la bústia (Maildir) $BUSTIA
+BUSTIA=/tmp/gestiodespeses-correu
+mkdir -p "$BUSTIA"/{tmp,new,cur}
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$BUSTIA" &
+trap "kill $! 2>/dev/null" EXIT
 dotnet build GestioDespeses.sln
 dotnet test GestioDespeses.sln --no-build

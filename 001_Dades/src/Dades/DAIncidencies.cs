@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GestioDespeses;
 using System.Net.Mail;
+using System.Configuration;
 
 namespace Dades
 {
@@ -104,6 +105,7 @@ namespace Dades
                     incidencia.INCRESPOSTA = inc.resposta;
                     incidencia.INCBREUDESCRIPCIO = inc.breudescripcio;
                     solicitudes.SaveChanges();
+                    enviarMail(inc);
                 }
             }
             catch (Exception ex)
@@ -132,7 +134,7 @@ namespace Dades
             mail.Body += string.Format(inc.resposta);
             mail.Body += System.Environment.NewLine;
             mail.Body += string.Format("Company corp.");
-            SmtpClient client = new SmtpClient("smtp.mail.hotmail.com", 25);
+            SmtpClient client = new SmtpClient(ConfigurationManager.AppSettings["ServidorSmtp"], Convert.ToInt32(ConfigurationManager.AppSettings["PortSmtp"]));
             client.Credentials = new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
             client.EnableSsl = false;
             client.Send(mail);

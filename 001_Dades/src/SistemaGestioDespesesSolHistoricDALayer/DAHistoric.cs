@@ -272,5 +272,93 @@ namespace Dades
         }
 
         #endregion
+
+        #region "ADMINISTRADOR"
+
+        /// <summary>
+        /// Consulta de les sol·licituds tancades d'un departament (per la seva descripció) i/o entre dates.
+        /// </summary>
+        private IQueryable<DBSOLICITUD> GetHistoricAdmin(SolicitudsEntities dbHistoric, string departament, DateTime? dataAlta, DateTime? dataFi)
+        {
+            var q = from sol in dbHistoric.DBSOLICITUD
+                    join usu in dbHistoric.DBUSUARI on sol.IDUSUARI equals (int?)usu.IDUSUARI
+                    join dep in dbHistoric.DBDEPARTAMENT on usu.IDDEPARTAMENT equals dep.IDDEPARTAMENT
+                    where sol.SOLESTAT == "Tancada"
+                    select new { sol, dep };
+
+            if (departament != String.Empty && !dataAlta.HasValue && !dataFi.HasValue)
+            {
+                q = q.Where(h => h.dep.DEPDESCRIPCIO == departament);
+            }
+            else if (departament == String.Empty && dataAlta.HasValue && dataFi.HasValue)
+            {
+                q = q.Where(h => h.sol.SOLDATAALTA >= dataAlta && h.sol.SOLDATAFI <= dataFi);
+            }
+            else if (departament != String.Empty && dataAlta.HasValue && dataFi.HasValue)
+            {
+                q = q.Where(h => h.dep.DEPDESCRIPCIO == departament && h.sol.SOLDATAALTA >= dataAlta && h.sol.SOLDATAFI <= dataFi);
+            }
+            else
+            {
+                q = q.Where(h => h.sol.IDSOLICITUD < 0);
+            }
+            return q.Select(h => h.sol);
+        }
+
+        /// <summary>
+        /// Obté el número de elements d'un departament.
+        /// </summary>
+        public int GetHistoricQuantitatAdmin(String departament, DateTime? dataAlta, DateTime? dataFi)
+        {
+            try
+            {
+                using (SolicitudsEntities dbHistoric = new SolicitudsEntities())
+                {
+                    return GetHistoricAdmin(dbHistoric, departament, dataAlta, dataFi).Count();
+                }
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Obté l'import d'un departament.
+        /// </summary>
+        public Single GetHistoricImportAdmin(String departament, DateTime? dataAlta, DateTime? dataFi)
+        {
+            try
+            {
+                using (SolicitudsEntities dbHistoric = new SolicitudsEntities())
+                {
+                    return GetHistoricAdmin(dbHistoric, departament, dataAlta, dataFi).Sum(sol => sol.SOLIMPORT);
+                }
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Obté el llistat d'elements d'un departament.
+        /// </summary>
+        public List<DBSOLICITUD> GetHistoricLlistatAdmin(String departament, DateTime? dataAlta, DateTime? dataFi)
+        {
+            try
+            {
+                using (SolicitudsEntities dbHistoric = new SolicitudsEntities())
+                {
+                    return DadesDinamic.Llista(GetHistoricAdmin(dbHistoric, departament, dataAlta, dataFi).OrderBy(sol => sol.IDSOLICITUD));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        #endregion
     }
 }
