@@ -95,7 +95,7 @@ namespace GestioDespeses
 
         protected void gwGridDetall_SelectedIndexChanging(object sender, System.Web.UI.WebControls.GridViewSelectEventArgs e)
         {
-            var id = Convert.ToInt32(gwGridConsultar.DataKeys[e.NewSelectedIndex].Value); //valor de l'idsolicitud
+            var id = Convert.ToInt32(gwGridDetall.DataKeys[e.NewSelectedIndex].Value); //valor de l'idsolicitud
 
             Response.Redirect(string.Format("~/Menu.aspx?id={0}", id));
         }

@@ -256,7 +256,7 @@ namespace GestioDespeses
             List<DBARXIUSOLICITUD> arxiu = Negoci.BLArxiu.GetByArxiu(id);
 
             txtImport.Text = Convert.ToString(sol.SOLIMPORT);
-            txtData.Text = Convert.ToString(sol.SOLDATAALTA.Value.ToShortDateString());
+            txtData.Text = Convert.ToString(sol.SOLDATADESPESA.Value.ToShortDateString());
             DropDownList1.SelectedValue = tip;
             txtDescipcio.Text = Convert.ToString(sol.SOLDESCRIPCIO);
         }
