@@ -1,18 +1,33 @@
 #!/usr/bin/env bash
 # Serveix el lloc (ja compilat) amb fastcgi-mono-server4 darrere nginx a http://127.0.0.1:PORT/,
-# en segon pla. Ús: scripts/servir.sh PORT; scripts/servir.sh PORT atura  (atura el que va engegar)
+# en segon pla. Ús: scripts/servir.sh PORT [BASE_DE_DADES]; scripts/servir.sh PORT atura
+# Amb una base de dades, serveix una còpia del lloc que la fa servir (la de les proves).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 PORT="$1"
 DIR="/tmp/gestiodespeses-$PORT"
-if [ "${2:-}" = "atura" ]; then
+atura() {
     for f in "$DIR"/*.pid; do
-        [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null || true
+        [ -f "$f" ] || continue
+        PID=$(cat "$f")
+        kill "$PID" 2>/dev/null || true
+        while kill -0 "$PID" 2>/dev/null; do sleep 0.2; done
+        rm -f "$f"
     done
+}
+if [ "${2:-}" = "atura" ]; then
+    atura
     exit 0
 fi
 mkdir -p "$DIR"
+atura
 WEB="$PWD/003_GestioDespeses/src/GestioDespeses"
+if [ -n "${2:-}" ]; then
+    rm -rf "$DIR/web"
+    cp -r "$WEB" "$DIR/web"
+    WEB="$DIR/web"
+    sed -i "s/Database=gestiodespeses;/Database=$2;/" "$WEB/Web.config"
+fi
 FCGI=$((PORT + 1000))
 cat > "$DIR/nginx.conf" <<CONF
 pid $DIR/nginx.pid;

@@ -3,13 +3,16 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 COM_PG="runuser -u postgres --"; [ "$(id -u)" = 0 ] || COM_PG="sudo -u postgres"
-scripts/setup.sh
+EXTRA_PAQUETS="mono-fastcgi-server4 nginx-light" scripts/setup.sh
 $COM_PG psql -qc "drop database if exists gestiodespeses_proves" 
 scripts/setup.sh gestiodespeses_proves
 # receptor SMTP local: desa el correu a la bústia (Maildir) $BUSTIA
 BUSTIA=/tmp/gestiodespeses-correu
 mkdir -p "$BUSTIA"/{tmp,new,cur}
 /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$BUSTIA" &
-trap "kill $! 2>/dev/null" EXIT
+SMTP=$!
+trap 'kill $SMTP 2>/dev/null; scripts/servir.sh 8081 atura' EXIT
 dotnet build GestioDespeses.sln
+# el lloc de les proves, sense pantalla: un camí que mostraria un MessageBox falla de seguida
+env -u DISPLAY scripts/servir.sh 8081 gestiodespeses_proves
 dotnet test GestioDespeses.sln --no-build
