@@ -104,6 +104,7 @@ namespace GestioDespeses
                     Label1.Text = "*Autorització incorrecte";
                 }
             }
+            ar.Clear();
             OmplirGrid();
         }
         /// <summary>
@@ -130,6 +131,7 @@ namespace GestioDespeses
                 } 
             }
             txtMotiu.InnerText = string.Empty;
+            ar.Clear();
             OmplirGrid();
           
         }
@@ -171,7 +173,7 @@ namespace GestioDespeses
 
                 foreach (GridViewRow dr in gwGridDetallAutoritzar.Rows)
                 {
-                    int estat = Convert.ToInt32(gwGridDetallAutoritzar.Rows[dr.RowIndex].Cells[3].Text);
+                    int estat = Convert.ToInt32(gwGridDetallAutoritzar.Rows[dr.RowIndex].Cells[1].Text);
                     soliPendents = Negoci.BLSolicitud.GetSolicitudIdPendent(estat);
 
                     if (soliPendents != 0)
