@@ -4,7 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 COM_PG="runuser -u postgres --"; [ "$(id -u)" = 0 ] || COM_PG="sudo -u postgres"
 EXTRA_PAQUETS="mono-fastcgi-server4 nginx-light" scripts/setup.sh
-$COM_PG psql -qc "drop database if exists gestiodespeses_proves" 
+scripts/servir.sh 8081 atura
+$COM_PG psql -qc "drop database if exists gestiodespeses_proves"
 scripts/setup.sh gestiodespeses_proves
 # receptor SMTP local: desa el correu a la bústia (Maildir) $BUSTIA
 BUSTIA=/tmp/gestiodespeses-correu

@@ -20,6 +20,16 @@ namespace Tests
             BaseDades.Inicial();
             DadesTests.Tipologia("Dietes");
             BLUsuari.AfegirUsuari(new Usuari { usudni = "11111111B", usucognom = "Puig", email = "puig@localhost", clau = "c1", idRol = 1, idDepartament = 1 });
+            BLUsuari.AfegirUsuari(new Usuari { usudni = "22222222C", usucognom = "Soler", email = "soler@localhost", clau = "c2", idRol = 2, idDepartament = 1 });
+        }
+
+        private void Marcar(int solicitud, string boto, Dictionary<string, string> camps)
+        {
+            string casella = Casella(solicitud);
+            lloc.Post(new Dictionary<string, string> { { casella, "on" } }, casella);
+            camps[casella] = "on";
+            camps[C + boto] = boto;
+            lloc.Post(camps);
         }
 
         private string NovaSolicitud(string boto, string descripcio)
@@ -117,6 +127,56 @@ namespace Tests
             lloc.Post(new Dictionary<string, string> { { fila, "on" }, { C + "btnGridEliminar", "Anul·lar" } });
             Assert.Equal("Anulada", BLSolicitud.GetSolicitudId(1001).SOLESTAT);
             Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1000).SOLESTAT);
+        }
+    
+        [Fact]
+        public void Autoritzar_LesPendentsSAutoritzenOEsRebutgenAmbElMotiu()
+        {
+            int a = DadesTests.NovaSolicitud("Dietes", 1, new DateTime(2026, 3, 2), 2);
+            int b = DadesTests.NovaSolicitud("Dietes", 2, new DateTime(2026, 3, 2), 2);
+            int oberta = DadesTests.NovaSolicitud("Dietes", 3, new DateTime(2026, 3, 2), 2);
+            BLSolicitud.UpdateEstatSolicitudAutoritzar(a);
+            string registre = BLSolicitud.UpdateEstatSolicitudAutoritzar(b);
+            lloc.Login("22222222C", "c2");
+            lloc.Get("/Autoritzar.aspx");
+            Assert.Contains("<td>" + registre + "</td>", lloc.Html);
+            Assert.DoesNotContain("<td>" + oberta + "</td>", lloc.Html);
+
+            Marcar(a, "btnAutoritzar", new Dictionary<string, string>());
+            Assert.Equal("Abonament", BLSolicitud.GetSolicitudId(a).SOLESTAT);
+            Marcar(b, "btnEnviar", new Dictionary<string, string> { { C + "txtMotiu", "Falta el tiquet" } });
+            Assert.Equal("Rebutjada", BLSolicitud.GetSolicitudId(b).SOLESTAT);
+            Assert.Equal("Abonament", BLSolicitud.GetSolicitudId(a).SOLESTAT);
+            Assert.Equal("Falta el tiquet", BaseDades.Valor("SELECT autdescripciorebuig FROM dbautoritzaciosolicitud WHERE idsolicitud = " + b));
+
+            lloc.Post(new Dictionary<string, string> { { C + "txtDNI", "11111111B" }, { C + "txtData", "02/03/2026" }, { C + "txtRegistre", "" }, { C + "btnCercar", "Cercar" } });
+            Assert.Contains("<td>" + oberta + "</td>", lloc.Html);
+            Assert.Contains("disabled", lloc.Html);
+        }
+
+        [Fact]
+        public void Historics_CompteISumaPerTipologiaIDepartamentIExportacio()
+        {
+            int a = DadesTests.NovaSolicitud("Dietes", 10, new DateTime(2026, 3, 2), 2);
+            int b = DadesTests.NovaSolicitud("Dietes", 5.5f, new DateTime(2026, 3, 2), 2);
+            DadesTests.NovaSolicitud("Dietes", 1000, new DateTime(2026, 3, 2), 2);
+            BaseDades.Valor("UPDATE dbsolicitud SET solestat = 'Tancada', soldatafi = now() WHERE idsolicitud IN (" + a + "," + b + ")");
+
+            lloc.Login("22222222C", "c2");
+            lloc.Get("/Historic.aspx");
+            lloc.Post(new Dictionary<string, string> { { C + "ddlTipologia", "Dietes" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
+            Assert.Contains("<td>2</td><td>Dietes</td><td>15,5</td>", lloc.Html);
+            lloc.Post(new Dictionary<string, string>(), "ctl00$MainContent$gwGridHistoric", "Select$0");
+            lloc.Post(new Dictionary<string, string> { { C + "ImageButton1.x", "1" }, { C + "ImageButton1.y", "1" } });
+            Assert.Equal("DetallHistoric.xls", lloc.Resposta.Content.Headers.ContentDisposition.FileName);
+            Assert.Contains("<td>" + a + "</td>", lloc.Html);
+            Assert.Contains("<td>" + b + "</td>", lloc.Html);
+
+            Lloc admin = new Lloc();
+            admin.Login("00000000A", "admin");
+            admin.Get("/Administrador/Historic.aspx");
+            admin.Post(new Dictionary<string, string> { { C + "ddlDepartament", "Administració" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
+            Assert.Contains("<td>2</td><td>Administraci&#243;</td><td>15,5</td>", admin.Html);
         }
     }
 }

@@ -24,7 +24,11 @@
     <asp:UpdatePanel ID="UpdatePanelHistoric" runat="server">
         <ContentTemplate>
             <div id="gwHistoric" runat="server" visible="false">
-                <asp:GridView ID="gwGridHistoric" runat="server" AutoGenerateColumns="true" AutoGenerateSelectButton="true" OnSelectedIndexChanging="gwGridHistoric_SelectedIndexChanging" />
+                <asp:GridView ID="gwGridHistoric" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanging="gwGridHistoric_SelectedIndexChanging">
+                    <Columns>
+                        <asp:CommandField ShowSelectButton="true" SelectText="Detall" />
+                    </Columns>
+                </asp:GridView>
             </div>
             <div id="divGridDetall" runat="server" visible="false">
                 <asp:GridView ID="gwGridDetallHistoric" runat="server" AutoGenerateColumns="true" />
