@@ -1,7 +1,7 @@
 // Stand-in for System.Web.UI.WebControls.EntityDataSource (Mono has no System.Web.Entity.dll and
 // its Entity Framework 6 edition is not served here): a data source control that selects an
 // entity set of an ObjectContext, with the Where, WhereParameters (also AutoGenerateWhereClause)
-// and OrderBy that GestioDespeses's markup uses, run by EF as Entity SQL.
+// OrderBy, Select and GroupBy that GestioDespeses's markup uses, run by EF as Entity SQL.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,6 +23,8 @@ namespace System.Web.UI.WebControls
         public string EntitySetName { get; set; }
         public string Where { get; set; }
         public string OrderBy { get; set; }
+        public string Select { get; set; }
+        public string GroupBy { get; set; }
         public bool AutoGenerateWhereClause { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
@@ -82,6 +84,14 @@ namespace System.Web.UI.WebControls
                     if (condicions.Count > 0)
                     {
                         consulta = Cridar(consulta, "Where", string.Join(" AND ", condicions), parametres.ToArray());
+                    }
+                    if (!string.IsNullOrEmpty(origen.GroupBy))
+                    {
+                        consulta = consulta.GetType().GetMethod("GroupBy").Invoke(consulta, new object[] { origen.GroupBy, origen.Select, new ObjectParameter[0] });
+                    }
+                    else if (!string.IsNullOrEmpty(origen.Select))
+                    {
+                        consulta = Cridar(consulta, "Select", origen.Select, new ObjectParameter[0]);
                     }
                     if (!string.IsNullOrEmpty(origen.OrderBy))
                     {
