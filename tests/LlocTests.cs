@@ -178,5 +178,79 @@ namespace Tests
             admin.Post(new Dictionary<string, string> { { C + "ddlDepartament", "Administració" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
             Assert.Contains("<td>2</td><td>Administraci&#243;</td><td>15,5</td>", admin.Html);
         }
+    
+        [Fact]
+        public void Usuaris_CercaPerRolIDniIFinestraDAlta()
+        {
+            lloc.Login("00000000A", "admin");
+            lloc.Get("/Administrador/Usuari.aspx");
+            lloc.Post(new Dictionary<string, string> { { C + "txtDNI", "" }, { C + "txtNom", "" }, { C + "DropDownList3", "2" }, { C + "btnCercar", "Cercar" } });
+            Assert.Contains("<td>22222222C</td>", lloc.Html);
+            Assert.DoesNotContain("<td>11111111B</td>", lloc.Html);
+            lloc.Post(new Dictionary<string, string> { { C + "txtDNI", "11111111B" }, { C + "txtNom", "" }, { C + "DropDownList3", "" }, { C + "btnCercar", "Cercar" } });
+            Assert.Contains("<td>11111111B</td>", lloc.Html);
+            Assert.DoesNotContain("<td>22222222C</td>", lloc.Html);
+
+            Assert.Contains("panelAltaUsuari').style.display='none'", lloc.Html);
+            lloc.Post(new Dictionary<string, string> { { C + "btnNou", "Nou usuari" } });
+            Assert.Contains("panelAltaUsuari').style.display='block'", lloc.Html);
+        }
+
+        [Fact]
+        public void Departaments_AltaIEliminacio()
+        {
+            lloc.Login("00000000A", "admin");
+            lloc.Get("/Administrador/GestioDepartament.aspx");
+            lloc.Post(new Dictionary<string, string> { { C + "ddlDepartament", "" }, { C + "txtDepartament", "Compres" }, { C + "btnAlta", "Alta" } });
+            Assert.Equal(2, new Dades.DADepartament().GetDepartament("Compres"));
+            lloc.Get("/Administrador/GestioDepartament.aspx");
+            lloc.Post(new Dictionary<string, string> { { C + "ddlDepartament", "Compres" }, { C + "txtDepartament", "" }, { C + "btnEliminar", "Eliminar" } });
+            Assert.Equal(0, new Dades.DADepartament().GetDepartament("Compres"));
+        }
+
+        [Fact]
+        public void Alertes_RespondreUnaObertaLaTancaIEnviaElCorreu()
+        {
+            BLIncidencies.AfegirIncidencia(new clsIncidencies { idUsuari = 2, breudescripcio = "Error", descripcio = "No puc desar" });
+            lloc.Login("00000000A", "admin");
+            lloc.Get("/Alertes.aspx");
+            Assert.Contains("<td>11111111B</td><td>Puig</td><td>Error</td><td>Oberta</td>", lloc.Html);
+
+            var cerca = new Dictionary<string, string> { { C + "txtIncidencia", "" }, { C + "DropDownList1", "" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" } };
+            lloc.Post(cerca, "ctl00$MainContent$gwGridPendents", "Select$0");
+            Assert.Contains("panelEnviarResposta').style.display='block'", lloc.Html);
+            string resposta = "Resposta " + Guid.NewGuid();
+            lloc.Post(new Dictionary<string, string>(cerca) { { C + "txtDetallDes", "No puc desar" }, { C + "txtResposta", resposta }, { C + "btnEnviar", "Enviar" } });
+            Assert.Equal("Tancada", BLIncidencies.GetIncidenciesId(1).INCESTAT);
+            Assert.Contains(System.IO.Directory.GetFiles("/tmp/gestiodespeses-correu/new").Select(System.IO.File.ReadAllText), correu => correu.Contains(resposta) && correu.Contains("To: puig@localhost"));
+
+            lloc.Post(new Dictionary<string, string> { { C + "txtIncidencia", "1" }, { C + "DropDownList1", "Tancada" }, { C + "txtDataInici", DateTime.Today.ToString("dd/MM/yyyy") }, { C + "txtDataFi", DateTime.Today.AddDays(1).ToString("dd/MM/yyyy") }, { C + "btnCercar", "Cercar" } });
+            Assert.Contains("<td>1</td><td>Error</td><td>Tancada</td>", lloc.Html);
+            lloc.Post(new Dictionary<string, string> { { C + "txtIncidencia", "" }, { C + "DropDownList1", "Oberta" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
+            Assert.DoesNotContain("<td>Error</td>", lloc.Html);
+        }
+
+        [Fact]
+        public void CanviarClau_LaNovaEntraILaVellaNo()
+        {
+            const string P = C + "ChangeUserPassword$ChangePasswordContainerID$";
+            Func<string, string, string> canviar = (actual, nova) =>
+            {
+                lloc.Get("/Account/ChangePassword.aspx");
+                return lloc.Post(new Dictionary<string, string> { { P + "UserName", "11111111B" }, { P + "CurrentPassword", actual }, { P + "NewPassword", nova }, { P + "ConfirmNewPassword", nova }, { P + "ChangePasswordPushButton", "Canviar la clau" } });
+            };
+            Assert.DoesNotContain("SuccessContainerID", canviar("dolenta", "nova"));
+            Assert.Equal(2, BLUsuari.LoginUsuari("11111111B", "c1"));
+
+            Assert.Contains("SuccessContainerID", canviar("c1", "nova"));
+            lloc.Post(new Dictionary<string, string> { { C + "ChangeUserPassword$SuccessContainerID$ContinuePushButton", "Continuar" } });
+            Assert.EndsWith("/Account/ChangePasswordSuccess.aspx", lloc.Url);
+            Lloc nou = new Lloc();
+            nou.Login("11111111B", "nova");
+            Assert.EndsWith("/Menu.aspx", nou.Url);
+            Lloc vell = new Lloc();
+            vell.Login("11111111B", "c1");
+            Assert.EndsWith("/Account/Login.aspx", vell.Url);
+        }
     }
 }
