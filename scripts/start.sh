@@ -13,7 +13,7 @@ SMTP=$!
 export DISPLAY=:99
 Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 &
 XVFB=$!
-trap 'scripts/servir.sh 8080 atura; kill $SMTP $XVFB 2>/dev/null' EXIT
+trap 'scripts/servir.sh 8080 atura; kill $SMTP $XVFB 2>/dev/null || true' EXIT
 scripts/servir.sh 8080
 echo "GestioDespeses: http://127.0.0.1:8080/ (Ctrl-C per aturar)"
 wait $XVFB

@@ -12,7 +12,7 @@ BUSTIA=/tmp/gestiodespeses-correu
 mkdir -p "$BUSTIA"/{tmp,new,cur}
 /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$BUSTIA" &
 SMTP=$!
-trap 'kill $SMTP 2>/dev/null; scripts/servir.sh 8081 atura' EXIT
+trap 'kill $SMTP 2>/dev/null || true; scripts/servir.sh 8081 atura' EXIT
 dotnet build GestioDespeses.sln
 # el lloc de les proves, sense pantalla: un camí que mostraria un MessageBox falla de seguida
 env -u DISPLAY scripts/servir.sh 8081 gestiodespeses_proves
