@@ -107,23 +107,11 @@ namespace NpgsqlEF6
                         string alies = Lligar(s.Input.VariableName, entrada);
                         return Igual(entrada, "SELECT * FROM " + entrada.From + " AS " + alies + " ORDER BY " + Ordre(s.SortOrder));
                     }
-                case DbExpressionKind.Skip:
-                    {
-                        DbSkipExpression s = (DbSkipExpression)e;
-                        Relacio entrada = Rel(s.Input.Expression);
-                        string alies = Lligar(s.Input.VariableName, entrada);
-                        return Igual(entrada, "SELECT * FROM " + entrada.From + " AS " + alies + " ORDER BY " + Ordre(s.SortOrder) + " OFFSET " + Escalar(s.Count));
-                    }
                 case DbExpressionKind.Limit:
                     {
                         DbLimitExpression l = (DbLimitExpression)e;
                         Relacio entrada = Rel(l.Argument);
                         return Igual(entrada, "SELECT * FROM " + entrada.From + " AS " + NouAlies() + " LIMIT " + Escalar(l.Limit));
-                    }
-                case DbExpressionKind.Distinct:
-                    {
-                        Relacio entrada = Rel(((DbDistinctExpression)e).Argument);
-                        return Igual(entrada, "SELECT DISTINCT * FROM " + entrada.From + " AS " + NouAlies());
                     }
                 case DbExpressionKind.Project:
                     {
