@@ -209,6 +209,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Calendari_LlistaElsFestiusDeLAnyIElsSeusTipus()
+        {
+            DateTime nadal = new DateTime(DateTime.Today.Year, 12, 25);
+            BLCalendari.AfegirFestiu(nadal, "Nadal");
+            BLCalendari.AfegirFestiu(nadal.AddDays(1), "Nadal");
+            lloc.Login("00000000A", "admin");
+            lloc.Get("/Administrador/GestioCalendari.aspx");
+            Assert.Single(Regex.Matches(lloc.Html, "<option value=\"Nadal\">"));
+            Assert.DoesNotContain("Laborable", lloc.Html);
+            Assert.Contains(nadal.ToString("d", new CultureInfo("ca-ES")) + " - Nadal", lloc.Html);
+        }
+
+        [Fact]
         public void Alertes_RespondreUnaObertaLaTancaIEnviaElCorreu()
         {
             BLIncidencies.AfegirIncidencia(new clsIncidencies { idUsuari = 2, breudescripcio = "Error", descripcio = "No puc desar" });

@@ -107,6 +107,11 @@ namespace NpgsqlEF6
                         string alies = Lligar(s.Input.VariableName, entrada);
                         return Igual(entrada, "SELECT * FROM " + entrada.From + " AS " + alies + " ORDER BY " + Ordre(s.SortOrder));
                     }
+                case DbExpressionKind.Distinct:
+                    {
+                        Relacio entrada = Rel(((DbDistinctExpression)e).Argument);
+                        return Igual(entrada, "SELECT DISTINCT * FROM " + entrada.From + " AS " + NouAlies());
+                    }
                 case DbExpressionKind.Limit:
                     {
                         DbLimitExpression l = (DbLimitExpression)e;
