@@ -120,13 +120,17 @@ namespace Tests
             Assert.Contains("value=\"5/3/2026\"", lloc.Html);
             Assert.Contains("Sopar", lloc.Html);
 
+            // una cerca nova no guarda la selecció d'abans (1001), i s'anul·len totes les marcades
+            NovaSolicitud("btnGuardar", "Taxi");
             lloc.Get("/Consultar.aspx");
-            lloc.Post(new Dictionary<string, string> { { C + "txtSolicitud", "1001" }, { C + "txtData", "" }, { C + "ddlEstat", "" }, { C + "btnConsultar", "Consultar" } });
-            fila = Casella(1001);
-            lloc.Post(new Dictionary<string, string> { { fila, "on" } }, fila);
-            lloc.Post(new Dictionary<string, string> { { fila, "on" }, { C + "btnGridEliminar", "Anul·lar" } });
-            Assert.Equal("Anulada", BLSolicitud.GetSolicitudId(1001).SOLESTAT);
-            Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1000).SOLESTAT);
+            lloc.Post(new Dictionary<string, string> { { C + "txtSolicitud", "" }, { C + "txtData", "" }, { C + "ddlEstat", "Oberta" }, { C + "btnConsultar", "Consultar" } });
+            string primera = Casella(1000), tercera = Casella(1002);
+            lloc.Post(new Dictionary<string, string> { { primera, "on" } }, primera);
+            lloc.Post(new Dictionary<string, string> { { primera, "on" }, { tercera, "on" } }, tercera);
+            lloc.Post(new Dictionary<string, string> { { primera, "on" }, { tercera, "on" }, { C + "btnGridEliminar", "Anul·lar" } });
+            Assert.Equal("Anulada", BLSolicitud.GetSolicitudId(1000).SOLESTAT);
+            Assert.Equal("Anulada", BLSolicitud.GetSolicitudId(1002).SOLESTAT);
+            Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1001).SOLESTAT);
         }
     
         [Fact]

@@ -128,6 +128,7 @@ namespace GestioDespeses
                 var estat = ddlEstat.SelectedValue;
                 var dni = lbDNIUsuari.Text;
 
+                ar.Clear();
                 gwConsultar.Visible = true;
 
                 if (num != string.Empty || data != string.Empty || estat != string.Empty)
@@ -192,7 +193,7 @@ namespace GestioDespeses
             try
             {
                 var z = 0;
-                for (int i = 0; i < ar.Count; i++)
+                for (int i = ar.Count - 1; i >= 0; i--)
                 {
                     int soliId = Convert.ToInt32(ar[i].ToString());
                     z = soliId;
