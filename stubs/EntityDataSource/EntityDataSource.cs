@@ -18,6 +18,8 @@ namespace System.Web.UI.WebControls
     {
         private readonly ParameterCollection whereParameters = new ParameterCollection();
         private Vista vista;
+        // Cert mentre una selecció no ha acabat: si ha fallat, els canvis de paràmetres d'aquesta petició no tornen a enllaçar
+        private bool seleccioPendent;
 
         public string ContextTypeName { get; set; }
         public string EntitySetName { get; set; }
@@ -36,7 +38,7 @@ namespace System.Web.UI.WebControls
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            whereParameters.ParametersChanged += (s, a) => RaiseDataSourceChangedEvent(EventArgs.Empty);
+            whereParameters.ParametersChanged += (s, a) => { if (!seleccioPendent) RaiseDataSourceChangedEvent(EventArgs.Empty); };
             Page.LoadComplete += (s, a) => whereParameters.UpdateValues(Context, this);
         }
 
@@ -56,6 +58,7 @@ namespace System.Web.UI.WebControls
 
             protected override IEnumerable ExecuteSelect(DataSourceSelectArguments arguments)
             {
+                origen.seleccioPendent = true;
                 Type tipusContext = BuildManager.GetType(origen.ContextTypeName, true);
                 using (ObjectContext context = (ObjectContext)Activator.CreateInstance(tipusContext))
                 {
@@ -97,7 +100,9 @@ namespace System.Web.UI.WebControls
                     {
                         consulta = Cridar(consulta, "OrderBy", origen.OrderBy, new ObjectParameter[0]);
                     }
-                    return ((IEnumerable)consulta).Cast<object>().ToList();
+                    List<object> files = ((IEnumerable)consulta).Cast<object>().ToList();
+                    origen.seleccioPendent = false;
+                    return files;
                 }
             }
 
