@@ -108,6 +108,7 @@ namespace Tests
             Assert.Equal(new[] { b }, solicituds.GetAllSolicituds(1, b.ToString(), DateTime.Today, "Pendent").Select(s => s.IDSOLICITUD));
             Assert.Equal(new[] { a }, solicituds.GetAllSolicituds(1, "", gener, "").Select(s => s.IDSOLICITUD));
             Assert.Empty(solicituds.GetAllSolicituds(1, a.ToString(), null, "Pendent"));
+            Assert.Equal(new[] { a }, solicituds.GetAllSolicituds(1, a.ToString(), gener, "").Select(s => s.IDSOLICITUD));
             Assert.Empty(solicituds.GetAllSolicituds(2, a.ToString(), null, ""));
             Assert.Equal(2, solicituds.GetAllSolicitudsSenseFiltre(1).Count);
         }
@@ -135,6 +136,7 @@ namespace Tests
             int c = NovaSolicitud("Viatges", 100, new DateTime(2026, 3, 3));
             NovaSolicitud("Dietes", 1000, new DateTime(2026, 3, 3));
             BaseDades.Valor("UPDATE dbsolicitud SET solestat = 'Tancada', soldatafi = date '2026-05-01' WHERE idsolicitud IN (" + a + "," + b + "," + c + ")");
+            BaseDades.Valor("UPDATE dbsolicitud SET soldescripcio = 'Dinar' WHERE idsolicitud = " + a);
             DAHistoric historic = new DAHistoric();
             DateTime inici = DateTime.Today.AddDays(-1), fi = new DateTime(2026, 5, 31);
 

@@ -12,8 +12,8 @@ namespace Tests
         public const string Camp = "ctl00$MainContent$";
         private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
 
-        public string Html { get; private set; }
-        public string Url { get; private set; }
+        public string Html { get; set; }
+        public string Url { get; set; }
         public HttpResponseMessage Resposta { get; private set; }
 
         public string Get(string cami)

@@ -70,6 +70,27 @@ namespace Tests
             Assert.EndsWith("/Menu.aspx", lloc.Url);
             lloc.Get("/Configuracio.aspx");
             Assert.EndsWith("/Menu.aspx", lloc.Url);
+
+            // també en un postback: el formulari d'una pàgina de l'administrador enviat sense sessió o amb la d'un altre rol
+            Lloc admin = new Lloc();
+            admin.Login("00000000A", "admin");
+            admin.Get("/Administrador/GestioDepartament.aspx");
+            var alta = new Dictionary<string, string> { { C + "ddlDepartament", "" }, { C + "txtDepartament", "Compres" }, { C + "btnAlta", "Alta" } };
+            Lloc anonim = new Lloc { Html = admin.Html, Url = admin.Url };
+            anonim.Post(new Dictionary<string, string>(alta));
+            Assert.EndsWith("/Account/Login.aspx", anonim.Url);
+            lloc.Html = admin.Html;
+            lloc.Url = admin.Url;
+            lloc.Post(new Dictionary<string, string>(alta));
+            Assert.EndsWith("/Menu.aspx", lloc.Url);
+            Assert.Equal(0, new Dades.DADepartament().GetDepartament("Compres"));
+
+            // el Menu, sense sessió, no desa res
+            lloc.Get("/Menu.aspx");
+            anonim = new Lloc { Html = lloc.Html, Url = lloc.Url };
+            anonim.Post(new Dictionary<string, string> { { C + "txtImport", "1" }, { C + "txtData", "05/03/2026" }, { C + "DropDownList1", "Dietes" }, { C + "txtDescipcio", "Dinar" }, { C + "btnGuardar", "Guardar" } });
+            Assert.EndsWith("/Account/Login.aspx", anonim.Url);
+            Assert.False(BLSolicitud.Existeix(1000));
         }
 
         [Fact]
@@ -89,6 +110,7 @@ namespace Tests
             lloc.Login("11111111B", "c1");
             Assert.Contains("alert('Sol·licitud creada amb el número 1000')", NovaSolicitud("btnGuardar", "Dinar"));
             Assert.Contains("factura.pdf", BLArxiu.GetByArxiu(1000).Single().ARXNOM);
+            Assert.Equal(new byte[] { 37, 80, 68, 70 }, BLArxiu.GetByArxiu(1000).Single().ARXIU);
             string registre = DateTime.Now.ToString("d", new CultureInfo("ca-ES")) + "1001";
             Assert.Contains("alert('Sol·licitud 1001 enviada correctament amb el número de registre " + registre + "')", NovaSolicitud("btnAutoritzar", "Taxi"));
 
@@ -119,6 +141,11 @@ namespace Tests
             Assert.EndsWith("/Menu.aspx?id=1001", lloc.Url);
             Assert.Contains("value=\"5/3/2026\"", lloc.Html);
             Assert.Contains("Sopar", lloc.Html);
+            Lloc altre = new Lloc();
+            altre.Login("22222222C", "c2");
+            altre.Get("/Menu.aspx?id=1001");
+            Assert.EndsWith("/Menu.aspx", altre.Url);
+            Assert.DoesNotContain("Sopar", altre.Html);
 
             // una cerca nova no guarda la selecció d'abans (1001), i s'anul·len totes les marcades
             NovaSolicitud("btnGuardar", "Taxi");
@@ -127,10 +154,16 @@ namespace Tests
             string primera = Casella(1000), tercera = Casella(1002);
             lloc.Post(new Dictionary<string, string> { { primera, "on" } }, primera);
             lloc.Post(new Dictionary<string, string> { { primera, "on" }, { tercera, "on" } }, tercera);
+            altre.Get("/Consultar.aspx");
+            altre.Post(new Dictionary<string, string> { { C + "txtSolicitud", "" }, { C + "txtData", "" }, { C + "ddlEstat", "Oberta" }, { C + "btnConsultar", "Consultar" } });
+            altre.Post(new Dictionary<string, string> { { C + "btnGridEliminar", "Anul·lar" } });
+            Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1000).SOLESTAT);
             lloc.Post(new Dictionary<string, string> { { primera, "on" }, { tercera, "on" }, { C + "btnGridEliminar", "Anul·lar" } });
             Assert.Equal("Anulada", BLSolicitud.GetSolicitudId(1000).SOLESTAT);
             Assert.Equal("Anulada", BLSolicitud.GetSolicitudId(1002).SOLESTAT);
             Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1001).SOLESTAT);
+            Assert.Contains("<td>1001</td>", lloc.Html);
+            Assert.DoesNotContain("<td>1000</td>", lloc.Html);
         }
     
         [Fact]
@@ -145,6 +178,12 @@ namespace Tests
             lloc.Get("/Autoritzar.aspx");
             Assert.Contains("<td>" + registre + "</td>", lloc.Html);
             Assert.DoesNotContain("<td>" + oberta + "</td>", lloc.Html);
+            lloc.Post(new Dictionary<string, string> { { Casella(a), "on" } }, Casella(a));
+            Lloc altre = new Lloc();
+            altre.Login("22222222C", "c2");
+            altre.Get("/Autoritzar.aspx");
+            altre.Post(new Dictionary<string, string> { { C + "btnAutoritzar", "btnAutoritzar" } });
+            Assert.Equal("Pendent", BLSolicitud.GetSolicitudId(a).SOLESTAT);
 
             Marcar(a, "btnAutoritzar", new Dictionary<string, string>());
             Assert.Equal("Abonament", BLSolicitud.GetSolicitudId(a).SOLESTAT);
@@ -170,6 +209,11 @@ namespace Tests
             lloc.Get("/Historic.aspx");
             lloc.Post(new Dictionary<string, string> { { C + "ddlTipologia", "Dietes" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
             Assert.Contains("<td>2</td><td>Dietes</td><td>15,5</td>", lloc.Html);
+            var altraCerca = new Dictionary<string, string> { { C + "txtDataInici", "01/01/2020" }, { C + "txtDataFi", "02/01/2020" }, { C + "btnCercar", "Cercar" } };
+            Lloc altre = new Lloc();
+            altre.Login("22222222C", "c2");
+            altre.Get("/Historic.aspx");
+            altre.Post(new Dictionary<string, string>(altraCerca) { { C + "ddlTipologia", "" } });
             lloc.Post(new Dictionary<string, string>(), "ctl00$MainContent$gwGridHistoric", "Select$0");
             lloc.Post(new Dictionary<string, string> { { C + "ImageButton1.x", "1" }, { C + "ImageButton1.y", "1" } });
             Assert.Equal("DetallHistoric.xls", lloc.Resposta.Content.Headers.ContentDisposition.FileName);
@@ -181,6 +225,11 @@ namespace Tests
             admin.Get("/Administrador/Historic.aspx");
             admin.Post(new Dictionary<string, string> { { C + "ddlDepartament", "Administració" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
             Assert.Contains("<td>2</td><td>Administraci&#243;</td><td>15,5</td>", admin.Html);
+            altre.Login("00000000A", "admin");
+            altre.Get("/Administrador/Historic.aspx");
+            altre.Post(new Dictionary<string, string>(altraCerca) { { C + "ddlDepartament", "" } });
+            admin.Post(new Dictionary<string, string>(), "ctl00$MainContent$gwGridHistoric", "Select$0");
+            Assert.Contains("<td>" + b + "</td>", admin.Html);
         }
     
         [Fact]
@@ -194,6 +243,13 @@ namespace Tests
             lloc.Post(new Dictionary<string, string> { { C + "txtDNI", "11111111B" }, { C + "txtNom", "" }, { C + "DropDownList3", "" }, { C + "btnCercar", "Cercar" } });
             Assert.Contains("<td>11111111B</td>", lloc.Html);
             Assert.DoesNotContain("<td>22222222C</td>", lloc.Html);
+            for (int i = 10; i < 20; i++)
+            {
+                BLUsuari.AfegirUsuari(new Usuari { usudni = "000000" + i + "X", usucognom = "Usuari " + i, email = "u@localhost", clau = "c", idRol = 1, idDepartament = 1 });
+            }
+            lloc.Post(new Dictionary<string, string> { { C + "txtDNI", "" }, { C + "txtNom", "" }, { C + "DropDownList3", "" }, { C + "btnCercar", "Cercar" } });
+            lloc.Post(new Dictionary<string, string>(), "ctl00$MainContent$gwGridConsultar", "Page$2");
+            Assert.Contains("<td>22222222C</td>", lloc.Html);
 
             Assert.Contains("panelAltaUsuari').style.display='none'", lloc.Html);
             lloc.Post(new Dictionary<string, string> { { C + "btnNou", "Nou usuari" } });
@@ -245,6 +301,14 @@ namespace Tests
             Assert.Contains("<td>1</td><td>Error</td><td>Tancada</td>", lloc.Html);
             lloc.Post(new Dictionary<string, string> { { C + "txtIncidencia", "" }, { C + "DropDownList1", "Oberta" }, { C + "txtDataInici", "" }, { C + "txtDataFi", "" }, { C + "btnCercar", "Cercar" } });
             Assert.DoesNotContain("<td>Error</td>", lloc.Html);
+
+            for (int i = 0; i < 11; i++)
+            {
+                BLIncidencies.AfegirIncidencia(new clsIncidencies { idUsuari = 2, breudescripcio = "Avis", descripcio = "No puc desar" });
+            }
+            lloc.Get("/Alertes.aspx");
+            lloc.Post(cerca, "ctl00$MainContent$gwGridPendents", "Page$2");
+            Assert.Contains("<td>Avis</td>", lloc.Html);
         }
 
         [Fact]

@@ -18,11 +18,13 @@ namespace Dades
         /// <returns>numero</returns>
         public static int idArxiu()
         {
-            SolicitudsEntities context = new SolicitudsEntities();
-            var maxId = context.DBARXIUSOLICITUD.Select(arx => (int?)arx.IDARXIU).Max();
-            var id = (maxId != null ? maxId.Value : 0);
-            int idd = id + 1;
-            return idd;
+            using (SolicitudsEntities context = new SolicitudsEntities())
+            {
+                var maxId = context.DBARXIUSOLICITUD.Select(arx => (int?)arx.IDARXIU).Max();
+                var id = (maxId != null ? maxId.Value : 0);
+                int idd = id + 1;
+                return idd;
+            }
         }
         /// <summary>
         /// afegeix un registre
@@ -34,17 +36,19 @@ namespace Dades
         {
             try
             {
-                SolicitudsEntities SolicitudsEntities = new SolicitudsEntities(ConfigurationManager.ConnectionStrings["SolicitudsEntities"].ToString());
-                DBARXIUSOLICITUD dBarxiu = new DBARXIUSOLICITUD();
-                SolicitudsEntities.DBARXIUSOLICITUD.AddObject(new DBARXIUSOLICITUD()
+                using (SolicitudsEntities SolicitudsEntities = new SolicitudsEntities(ConfigurationManager.ConnectionStrings["SolicitudsEntities"].ToString()))
                 {
-                    IDARXIU = idArxiu(),
-                    IDSOLICITUD = solicitud,
-                    ARXNOM = new FileInfo(nomArxiu).Name,
-                    ARXMIDA = length,
-                    ARXIU = _arxiu
-                });
-                SolicitudsEntities.SaveChanges();
+                    DBARXIUSOLICITUD dBarxiu = new DBARXIUSOLICITUD();
+                    SolicitudsEntities.DBARXIUSOLICITUD.AddObject(new DBARXIUSOLICITUD()
+                    {
+                        IDARXIU = idArxiu(),
+                        IDSOLICITUD = solicitud,
+                        ARXNOM = new FileInfo(nomArxiu).Name,
+                        ARXMIDA = length,
+                        ARXIU = _arxiu
+                    });
+                    SolicitudsEntities.SaveChanges();
+                }
             }
             catch (Exception ex)
             {

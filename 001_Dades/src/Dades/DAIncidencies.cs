@@ -125,19 +125,22 @@ namespace Dades
             DAUsuari usuari = new Dades.DAUsuari();
             mail.To.Add(new MailAddress(usuari.GetMail(inc.idUsuari)));
             mail.From = new MailAddress("incidencies@empresa.example", "Nom Empresa");
-            mail.Body = string.Format(inc.nom);
+            mail.Body = inc.nom;
             mail.Body += System.Environment.NewLine;
-            mail.Body += string.Format(inc.breudescripcio);
+            mail.Body += inc.breudescripcio;
             mail.Body += System.Environment.NewLine;
-            mail.Body += string.Format(inc.descripcio);
+            mail.Body += inc.descripcio;
             mail.Body += System.Environment.NewLine;
-            mail.Body += string.Format(inc.resposta);
+            mail.Body += inc.resposta;
             mail.Body += System.Environment.NewLine;
             mail.Body += string.Format("Company corp.");
-            SmtpClient client = new SmtpClient(ConfigurationManager.AppSettings["ServidorSmtp"], Convert.ToInt32(ConfigurationManager.AppSettings["PortSmtp"]));
-            client.Credentials = new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
-            client.EnableSsl = false;
-            client.Send(mail);
+            using (SmtpClient client = new SmtpClient(ConfigurationManager.AppSettings["ServidorSmtp"], Convert.ToInt32(ConfigurationManager.AppSettings["PortSmtp"])))
+            {
+                client.Credentials = new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+                client.EnableSsl = false;
+                client.Send(mail);
+            }
+            mail.Dispose();
         }
         /// <summary>
         /// recupera el màxim registre + 1
@@ -145,11 +148,13 @@ namespace Dades
         /// <returns>retorna el màxim més 1</returns>
         public int idInci()
         {
-            SolicitudsEntities context = new SolicitudsEntities();
-            var iduser = context.DBINCIDENCIES.Select(inci => (int?)inci.IDINCIDENCIA).Max();
-            var id = (iduser != null ? iduser.Value : 0);
-            int idd = id + 1;
-            return idd;
+            using (SolicitudsEntities context = new SolicitudsEntities())
+            {
+                var iduser = context.DBINCIDENCIES.Select(inci => (int?)inci.IDINCIDENCIA).Max();
+                var id = (iduser != null ? iduser.Value : 0);
+                int idd = id + 1;
+                return idd;
+            }
         }
     }
 }

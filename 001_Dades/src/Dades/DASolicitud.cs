@@ -12,8 +12,10 @@ namespace Dades
     {
         public List<DBSOLICITUD> Dades()
         {
-            SolicitudsEntities gd = new SolicitudsEntities();
-            return gd.DBSOLICITUD.ToList();
+            using (SolicitudsEntities gd = new SolicitudsEntities())
+            {
+                return gd.DBSOLICITUD.ToList();
+            }
         }
         public int AfegirSolicitud(Entities.Solicitud sol, string nom, string email)
         {
@@ -52,16 +54,18 @@ namespace Dades
         public int idSol()
         {
             int id = 0;
-            SolicitudsEntities db = new SolicitudsEntities();
-            int IdMax = (from idSol in db.DBSOLICITUD select (int?)idSol.IDSOLICITUD).Max() ?? 0;
+            using (SolicitudsEntities db = new SolicitudsEntities())
+            {
+                int IdMax = (from idSol in db.DBSOLICITUD select (int?)idSol.IDSOLICITUD).Max() ?? 0;
 
-            if (IdMax == 0)
-                id = 1000;
-            else
-                id = IdMax + 1;
+                if (IdMax == 0)
+                    id = 1000;
+                else
+                    id = IdMax + 1;
 
 
-            return id;
+                return id;
+            }
         }
 
         public void EliminarSolicitud(int idSolicitud)
@@ -144,6 +148,11 @@ namespace Dades
                 {
                     int solicitud = Convert.ToInt32(_solicitud);
                     llista = (bd.DBSOLICITUD.Where(sol => sol.IDUSUARI == usuari  && sol.SOLESTAT == _estat && sol.IDSOLICITUD == solicitud));
+                }
+                if (_solicitud != String.Empty && data != null && _estat == String.Empty)
+                {
+                    int solicitud = Convert.ToInt32(_solicitud);
+                    llista = (bd.DBSOLICITUD.Where(sol => sol.IDUSUARI == usuari && sol.SOLDATAALTA == data && sol.IDSOLICITUD == solicitud));
                 }
                 
                 return DadesDinamic.Llista(llista);

@@ -145,11 +145,13 @@ namespace Dades
         /// <returns>número</returns>
         public int idTip()
         {
-            SolicitudsEntities context = new SolicitudsEntities();
-            var maxId = context.DBTIPOLOGIA.Select(idTip => (int?)idTip.IDTIPOLOGIA).Max();
-            var id = (maxId != null ? maxId.Value : 0);
-            int idd = id + 1;
-            return idd;
+            using (SolicitudsEntities context = new SolicitudsEntities())
+            {
+                var maxId = context.DBTIPOLOGIA.Select(idTip => (int?)idTip.IDTIPOLOGIA).Max();
+                var id = (maxId != null ? maxId.Value : 0);
+                int idd = id + 1;
+                return idd;
+            }
         }
     }
 }

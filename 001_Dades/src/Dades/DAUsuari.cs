@@ -163,10 +163,12 @@ namespace Dades
 
         public int idUsuari()
         {
-            SolicitudsEntities bd = new SolicitudsEntities();
-            int? maxIdUsuari = bd.DBUSUARI.Select(idUsu => (int?)idUsu.IDUSUARI).Max();
-            int idUsuari = maxIdUsuari.HasValue ? maxIdUsuari.Value : 0;
-            return idUsuari + 1;
+            using (SolicitudsEntities bd = new SolicitudsEntities())
+            {
+                int? maxIdUsuari = bd.DBUSUARI.Select(idUsu => (int?)idUsu.IDUSUARI).Max();
+                int idUsuari = maxIdUsuari.HasValue ? maxIdUsuari.Value : 0;
+                return idUsuari + 1;
+            }
         }
 
        //Update de l'usuari 

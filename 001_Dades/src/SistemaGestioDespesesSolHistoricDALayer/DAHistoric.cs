@@ -30,6 +30,7 @@ namespace Dades
                     var q = from sol in dbSolicituds
                             join tip in dbTipologies on sol.IDTIPOLOGIA equals tip.IDTIPOLOGIA
                             where tip.TIPDESCRIPCIO == tipologia && sol.SOLESTAT == "Tancada"
+                            orderby sol.IDSOLICITUD
                             select sol;
 
                     foreach (var solHistoric in q)

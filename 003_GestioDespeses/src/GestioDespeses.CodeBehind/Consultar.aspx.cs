@@ -40,25 +40,30 @@ namespace GestioDespeses
         protected System.Web.UI.WebControls.Button btnTancar;
 
         DataTable dades = clsDataTable.TaulaEditar();
-        private static ArrayList ar = new ArrayList();
-        private static List<DBSOLICITUD> llista = new List<DBSOLICITUD>();
+        //La selecció i el resultat de la cerca són de la sessió de cada usuari
+        private ArrayList ar
+        {
+            get { return (ArrayList)(Session["Consultar.ar"] ?? (Session["Consultar.ar"] = new ArrayList())); }
+        }
+        private List<DBSOLICITUD> llista
+        {
+            get { return (List<DBSOLICITUD>)Session["Consultar.llista"] ?? new List<DBSOLICITUD>(); }
+            set { Session["Consultar.llista"] = value; }
+        }
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (System.Web.HttpContext.Current.Session["usuari"] == null) Response.Redirect("~/Account/Login.aspx");
+            else if (!IsPostBack)
             {
-                if (System.Web.HttpContext.Current.Session["usuari"] == null) Response.Redirect("~/Account/Login.aspx");
-                else
-                {
-                    var user = Session["usuari"].ToString();                  
-                    var rdr = BLUsuari.GetDadesUsuari(user);
+                var user = Session["usuari"].ToString();                  
+                var rdr = BLUsuari.GetDadesUsuari(user);
 
-                    foreach (DBUSUARI usuari in rdr)
-                    {
-                        lbDNIUsuari.Text = usuari.USUDNI;
-                        lbNomUsuari.Text = usuari.USUCOGNOM;
-                        lbEmailUsuari.Text = usuari.USUEMAIL;
-                    }
+                foreach (DBUSUARI usuari in rdr)
+                {
+                    lbDNIUsuari.Text = usuari.USUDNI;
+                    lbNomUsuari.Text = usuari.USUCOGNOM;
+                    lbEmailUsuari.Text = usuari.USUEMAIL;
                 }
             }
         }
@@ -105,7 +110,7 @@ namespace GestioDespeses
             try
             {
                 this.gwGridDetall.PageIndex = e.NewPageIndex;
-                this.gwGridDetall.DataBind();
+                btnEditar_Click(sender, e);
             }
             catch (Exception ex)
             {
@@ -205,7 +210,7 @@ namespace GestioDespeses
                     }
                 }
 
-                OmplirGrid();
+                btnConsultar_Click(sender, e);
 
                 btnEditar_Click(sender, e);
             }

@@ -17,15 +17,12 @@ namespace GestioDespeses.Administrador
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
-            {
-                var usuari = string.Empty;
-                if (Session["usuari"] == null) Response.Redirect("~/Account/Login.aspx");
-                usuari = Convert.ToString(Session["usuari"]);
+            var usuari = string.Empty;
+            if (Session["usuari"] == null) Response.Redirect("~/Account/Login.aspx");
+            usuari = Convert.ToString(Session["usuari"]);
 
-                var user = BLRol.GetUsuariRol(usuari);
-                if (user != "Administrador") Response.Redirect("~/Menu.aspx");
-            }
+            var user = BLRol.GetUsuariRol(usuari);
+            if (user != "Administrador") Response.Redirect("~/Menu.aspx");
         }
 
         protected void btnTornar_Click(object sender, EventArgs e)

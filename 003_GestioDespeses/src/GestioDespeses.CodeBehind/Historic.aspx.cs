@@ -36,21 +36,23 @@ namespace GestioDespeses
 
         private DataTable filtered = clsDataTable.TaulaHistoric();
         private DataTable dades = new DataTable();
-        private static List<DBSOLICITUD> llista = new List<DBSOLICITUD>();
+        //La llista de la cerca és de la sessió de cada usuari
+        private List<DBSOLICITUD> llista
+        {
+            get { return (List<DBSOLICITUD>)(Session["Historic.llista"] ?? (Session["Historic.llista"] = new List<DBSOLICITUD>())); }
+            set { Session["Historic.llista"] = value; }
+        }
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
-            {
-                var usuari = string.Empty;
-                if (Session["usuari"] == null) Response.Redirect("~/Account/Login.aspx");
-                usuari = Convert.ToString(Session["usuari"]);
+            var usuari = string.Empty;
+            if (Session["usuari"] == null) Response.Redirect("~/Account/Login.aspx");
+            usuari = Convert.ToString(Session["usuari"]);
 
-                var user = BLRol.GetUsuariRol(usuari);
-                if (user != "Responsable") Response.Redirect("~/Menu.aspx");
+            var user = BLRol.GetUsuariRol(usuari);
+            if (user != "Responsable") Response.Redirect("~/Menu.aspx");
 
-                btnCercar.Enabled = true;
-            }
+            btnCercar.Enabled = true;
         }
 
         protected void gwGridHistoric_SelectedIndexChanging(object sender, EventArgs e)

@@ -43,7 +43,7 @@ namespace GestioDespeses.Controls
         {
             base.AddAttributesToRender(writer);
 
-            if (conta < 3)
+            if (texto != "Fort")
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Style, "background-color: Green");
             }
@@ -61,6 +61,7 @@ namespace GestioDespeses.Controls
         private string segur(string tbText)
         {
             string tillo;
+            conta = 0;
 
             for (int i = 0; i < tbText.Length; i++)
             {

@@ -8,10 +8,9 @@ namespace GestioDespeses.Controls
 {
     public static class SeleccioGrid
     {
-        private static List<int> clicats = new List<int>();
-
         public static void MantenirSeleccio(GridView grid)
         {
+            var clicats = new List<int>();
             foreach (GridViewRow item in grid.Rows.Cast<GridViewRow>())
             {
                 var chkConsulta = (CheckBox)item.FindControl("chkConsulta");

@@ -11,24 +11,28 @@ namespace GestioDespeses
     /// </summary>
     public partial class Autoritzar : System.Web.UI.Page
     {
-        static ArrayList ar = new ArrayList();
-        static string motiu = string.Empty;
+        //La selecció és de la sessió de cada responsable, i el motiu de cada petició
+        ArrayList ar
+        {
+            get { return (ArrayList)(Session["Autoritzar.ar"] ?? (Session["Autoritzar.ar"] = new ArrayList())); }
+        }
+        string motiu = string.Empty;
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            string usuari = string.Empty;
+
+            if (System.Web.HttpContext.Current.Session["usuari"] == null)
+                Response.Redirect("~/Account/Login.aspx");
+
+            usuari = System.Convert.ToString(Session["usuari"]);
+            string rol = Negoci.BLRol.GetUsuariRol(usuari);
+
+            if (rol != "Responsable")
+                Response.Redirect("~/Menu.aspx");
+
             if (!IsPostBack)
             {     
-                string usuari = string.Empty;
-
-                if (System.Web.HttpContext.Current.Session["usuari"] == null)
-                    Response.Redirect("~/Account/Login.aspx");
-
-                usuari = System.Convert.ToString(Session["usuari"]);
-                string rol = Negoci.BLRol.GetUsuariRol(usuari);
-
-                if (rol != "Responsable")
-                    Response.Redirect("~/Menu.aspx");
-
                 try
                 {
                     OmplirGrid();

@@ -15,30 +15,31 @@ namespace GestioDespeses
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (System.Web.HttpContext.Current.Session["usuari"] == null)
             {
-                if (System.Web.HttpContext.Current.Session["usuari"] == null)
-                {
-                    Response.Redirect("~/Account/Login.aspx");
-                }
-                else
-                {
-                    //Guardem el DNI de la Sessió per saber quin USUARI esta utilitzant l'aplicatiu
-                    string usuari = Session["usuari"].ToString();
-                    List<DBUSUARI> llista = Negoci.BLUsuari.GetDadesUsuari(usuari);
+                Response.Redirect("~/Account/Login.aspx");
+            }
+            else if (!IsPostBack)
+            {
+                //Guardem el DNI de la Sessió per saber quin USUARI esta utilitzant l'aplicatiu
+                string usuari = Session["usuari"].ToString();
+                List<DBUSUARI> llista = Negoci.BLUsuari.GetDadesUsuari(usuari);
 
-                    //Hauria d'entrar per força, ja que estem controlant que si no hi ha sessio no entre a l'aplicacio.
-                    foreach (var item in llista)
-                    {
-                        lbDNIUsuari.Text = item.USUDNI;
-                        lbNomUsuari.Text = item.USUCOGNOM;
-                        lbEmailUsuari.Text = item.USUEMAIL;
-                    }
+                //Hauria d'entrar per força, ja que estem controlant que si no hi ha sessio no entre a l'aplicacio.
+                foreach (var item in llista)
+                {
+                    lbDNIUsuari.Text = item.USUDNI;
+                    lbNomUsuari.Text = item.USUCOGNOM;
+                    lbEmailUsuari.Text = item.USUEMAIL;
                 }
             }
             if (Request.Params["id"] != null)
             {
                 IdSolicitud = Convert.ToInt32(Request.Params["id"]);
+                //Només l'usuari que la va crear obre o modifica una sol·licitud
+                DBSOLICITUD propia = Negoci.BLSolicitud.GetSolicitudId(IdSolicitud);
+                if (propia != null && propia.IDUSUARI != Negoci.BLUsuari.GetIdUsuari(Convert.ToString(Session["usuari"])))
+                    Response.Redirect("~/Menu.aspx");
                 ///RETORNAR ELS DADES DE LA SOLICITUD
                 if (!IsPostBack)
                     CarregarDades(IdSolicitud);
@@ -212,8 +213,7 @@ namespace GestioDespeses
             string fileExtension = Path.GetExtension(FileUpload1.PostedFile.FileName);
 
             Stream fs = FileUpload1.PostedFile.InputStream;
-            byte[] content = new byte[8000];
-            fs.Read(content, 0, 8000);
+            byte[] content = new BinaryReader(fs).ReadBytes(FileUpload1.PostedFile.ContentLength);
             return content;
         }
 

@@ -99,7 +99,7 @@ namespace Entities
                 {
                     if (dataAlta != value)
                     {
-                        _dataAlta = null;
+                        _dataAlta = value;
                     }
                     else
                     {

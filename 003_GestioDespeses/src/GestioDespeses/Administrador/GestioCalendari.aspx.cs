@@ -16,18 +16,17 @@ namespace GestioDespeses.Administrador
         {
             string usuari = string.Empty;
 
+            if (Session["usuari"] == null)
+                Response.Redirect("~/Account/Login.aspx");
+
+            usuari = System.Convert.ToString(Session["usuari"]);
+            string rol = Negoci.BLRol.GetUsuariRol(usuari);
+
+            if(rol != "Administrador")
+                Response.Redirect("~/Menu.aspx");
+
             if (!IsPostBack)
             {
-
-                if (Session["usuari"] == null)
-                    Response.Redirect("~/Account/Login.aspx");
-
-                usuari = System.Convert.ToString(Session["usuari"]);
-                string rol = Negoci.BLRol.GetUsuariRol(usuari);
-
-                if(rol != "Administrador")
-                    Response.Redirect("~/Menu.aspx");
-
                 carregarLlistaFestius();
             }
         }
@@ -148,7 +147,7 @@ namespace GestioDespeses.Administrador
                 if (anyCalendari >= anyActual)
                 {
                     //los cargamos en la lista seleccionándolos por el bind que le hemos hecho
-                    DataList1.DataSource = llista;
+                    DataList1.DataSource = llista.Where(f => f.CALDIESFESTIUS != null && f.CALDIESFESTIUS.Value.Year >= anyActual);
                     DataList1.DataBind();
                 }
             }

@@ -6,19 +6,16 @@ namespace GestioDespeses.Administrador
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
-            {
-                string usuari = string.Empty;
+            string usuari = string.Empty;
 
-                if (Session["usuari"] == null)
-                    Response.Redirect("~/Account/Login.aspx");
+            if (Session["usuari"] == null)
+                Response.Redirect("~/Account/Login.aspx");
 
-                usuari = System.Convert.ToString(Session["usuari"]);
-                string rol = Negoci.BLRol.GetUsuariRol(usuari);
+            usuari = System.Convert.ToString(Session["usuari"]);
+            string rol = Negoci.BLRol.GetUsuariRol(usuari);
 
-                if (rol != "Administrador")
-                    Response.Redirect("~/Menu.aspx");
-            }
+            if (rol != "Administrador")
+                Response.Redirect("~/Menu.aspx");
         }
 
         //BOTO TORNAR I MOSTRAR MSGBOX

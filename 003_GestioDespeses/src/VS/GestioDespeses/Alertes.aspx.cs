@@ -22,22 +22,22 @@ namespace GestioDespeses
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            string usuDNI = string.Empty;
+
+            //Redirigir-lo a la pàgina del login si la Session és igual a null
+            if (Session["usuari"] == null)
+                Response.Redirect("~/Account/Login.aspx");
+
+            usuDNI = Convert.ToString(Session["usuari"]);
+
+            string Rol = BLRol.GetUsuariRol(usuDNI);
+
+            //Filtre per Rol administrador
+            if (Rol != "Administrador")
+                Response.Redirect("~/Menu.aspx");
+
             if (!IsPostBack)
             {
-                string usuDNI = string.Empty;
-
-                //Redirigir-lo a la pàgina del login si la Session és igual a null
-                if (Session["usuari"] == null)
-                    Response.Redirect("~/Account/Login.aspx");
-
-                usuDNI = Convert.ToString(Session["usuari"]);
-
-                string Rol = BLRol.GetUsuariRol(usuDNI);
-
-                //Filtre per Rol administrador
-                if (Rol != "Administrador")
-                    Response.Redirect("~/Menu.aspx");
-
                 //Manejar totes les excepcions que es puguin produir
                 try
                 {
@@ -57,7 +57,7 @@ namespace GestioDespeses
             try
             {
                 gwGridPendents.PageIndex = e.NewPageIndex;
-                gwGridPendents.DataBind();
+                CarregarIncidenciesObertes();
             }
             catch (Exception ex)
             {

@@ -37,12 +37,14 @@ namespace Dades
 
           public int idAuto()
           {
-              var gestioSolicituds = new SolicitudsEntities();
-              int id;
-              //cerco el maxim de la columna idAutoritzacio, 
-              id = (from idAut in gestioSolicituds.DBAUTORITZACIOSOLICITUD select (int?)idAut.IDAUTORITZACIO).Max() ?? 0;
-              int idAutorizacio = id + 1; 
-              return idAutorizacio;
+              using (var gestioSolicituds = new SolicitudsEntities())
+              {
+                  int id;
+                  //cerco el maxim de la columna idAutoritzacio, 
+                  id = (from idAut in gestioSolicituds.DBAUTORITZACIOSOLICITUD select (int?)idAut.IDAUTORITZACIO).Max() ?? 0;
+                  int idAutorizacio = id + 1; 
+                  return idAutorizacio;
+              }
           }
 
     }

@@ -116,11 +116,13 @@ namespace Dades
 
         public int idCalendari()
         {
-            var gestioSolicituds = new SolicitudsEntities();
-            int id;
-            id = (from idCal in gestioSolicituds.DBCALENDARI select (int?)idCal.IDCALENDARI).Max() ?? 0;
-            int idCalendari = id + 1;
-            return idCalendari;
+            using (var gestioSolicituds = new SolicitudsEntities())
+            {
+                int id;
+                id = (from idCal in gestioSolicituds.DBCALENDARI select (int?)idCal.IDCALENDARI).Max() ?? 0;
+                int idCalendari = id + 1;
+                return idCalendari;
+            }
         }
 
         public void EliminarFestiu(int idFestiu)

@@ -19,28 +19,29 @@ namespace GestioDespeses
         private DataTable filtered = new DataTable();
         //Crear DataTable global per l'exportació a Excel
         private DataTable dades = new DataTable();
-        //Crear llista global
-        private static List<DBSOLICITUD> llista = new List<DBSOLICITUD>();
+        //Llista de la cerca, a la sessió de cada usuari
+        private List<DBSOLICITUD> llista
+        {
+            get { return (List<DBSOLICITUD>)(Session["HistoricAdmin.llista"] ?? (Session["HistoricAdmin.llista"] = new List<DBSOLICITUD>())); }
+            set { Session["HistoricAdmin.llista"] = value; }
+        }
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
-            {
-                string usuDNI = string.Empty;
+            string usuDNI = string.Empty;
 
-                //Redirigir-lo a la pàgina del login si la Session és igual a null
-                if (Session["usuari"] == null)
-                    Response.Redirect("~/Account/Login.aspx");
+            //Redirigir-lo a la pàgina del login si la Session és igual a null
+            if (Session["usuari"] == null)
+                Response.Redirect("~/Account/Login.aspx");
 
-                usuDNI = Convert.ToString(Session["usuari"]);
+            usuDNI = Convert.ToString(Session["usuari"]);
 
-                string Rol = BLRol.GetUsuariRol(usuDNI);
+            string Rol = BLRol.GetUsuariRol(usuDNI);
 
-                //Filtre per Rol administrador
-                if (Rol != "Administrador")
-                    Response.Redirect("~/Menu.aspx");
+            //Filtre per Rol administrador
+            if (Rol != "Administrador")
+                Response.Redirect("~/Menu.aspx");
 
-            }
         }
 
         protected void gwGridHistoric_SelectedIndexChanging(object sender, EventArgs e) //SelectedIndexChanging

@@ -25,22 +25,19 @@ namespace GestioDespeses.Administrador
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
-            {
-                string usuDNI = string.Empty;
+            string usuDNI = string.Empty;
 
-                //Redirigir-lo a la pàgina del login si la Session és igual a null
-                if (Session["usuari"] == null)
-                    Response.Redirect("~/Account/Login.aspx");
+            //Redirigir-lo a la pàgina del login si la Session és igual a null
+            if (Session["usuari"] == null)
+                Response.Redirect("~/Account/Login.aspx");
 
-                usuDNI = Convert.ToString(Session["usuari"]);
+            usuDNI = Convert.ToString(Session["usuari"]);
 
-                string Rol = BLRol.GetUsuariRol(usuDNI);
+            string Rol = BLRol.GetUsuariRol(usuDNI);
 
-                //Filtre per Rol administrador
-                if (Rol != "Administrador")
-                    Response.Redirect("~/Menu.aspx");
-            }
+            //Filtre per Rol administrador
+            if (Rol != "Administrador")
+                Response.Redirect("~/Menu.aspx");
         }
 
         protected void btnCercar_Click(object sender, EventArgs e)
@@ -77,6 +74,7 @@ namespace GestioDespeses.Administrador
         }
         protected void gwGridConsultar_RowCommand(object sender, GridViewCommandEventArgs e)
         {
+            if (e.CommandName == "Page") return; //el paginador ho fa gwGridConsultar_PageIndexChanging
             try
             {
                 int IndexFilaGuardat = Convert.ToInt32(e.CommandArgument);

@@ -89,10 +89,12 @@ namespace Dades
 
         public int idDept()
         {
-            SolicitudsEntities bda = new SolicitudsEntities();
-            int ultim = bda.DBDEPARTAMENT.Select(idDept => (int?)idDept.IDDEPARTAMENT).Max() ?? 0;
-            int id = ultim + 1;
-            return id;
+            using (SolicitudsEntities bda = new SolicitudsEntities())
+            {
+                int ultim = bda.DBDEPARTAMENT.Select(idDept => (int?)idDept.IDDEPARTAMENT).Max() ?? 0;
+                int id = ultim + 1;
+                return id;
+            }
         }
     }
 }
