@@ -151,11 +151,11 @@ namespace Tests
             NovaSolicitud("btnGuardar", "Taxi");
             lloc.Get("/Consultar.aspx");
             lloc.Post(new Dictionary<string, string> { { C + "txtSolicitud", "" }, { C + "txtData", "" }, { C + "ddlEstat", "Oberta" }, { C + "btnConsultar", "Consultar" } });
+            altre.Get("/Consultar.aspx");
+            altre.Post(new Dictionary<string, string> { { C + "txtSolicitud", "" }, { C + "txtData", "" }, { C + "ddlEstat", "Oberta" }, { C + "btnConsultar", "Consultar" } });
             string primera = Casella(1000), tercera = Casella(1002);
             lloc.Post(new Dictionary<string, string> { { primera, "on" } }, primera);
             lloc.Post(new Dictionary<string, string> { { primera, "on" }, { tercera, "on" } }, tercera);
-            altre.Get("/Consultar.aspx");
-            altre.Post(new Dictionary<string, string> { { C + "txtSolicitud", "" }, { C + "txtData", "" }, { C + "ddlEstat", "Oberta" }, { C + "btnConsultar", "Consultar" } });
             altre.Post(new Dictionary<string, string> { { C + "btnGridEliminar", "Anul·lar" } });
             Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1000).SOLESTAT);
             lloc.Post(new Dictionary<string, string> { { primera, "on" }, { tercera, "on" }, { C + "btnGridEliminar", "Anul·lar" } });
@@ -164,6 +164,31 @@ namespace Tests
             Assert.Equal("Oberta", BLSolicitud.GetSolicitudId(1001).SOLESTAT);
             Assert.Contains("<td>1001</td>", lloc.Html);
             Assert.DoesNotContain("<td>1000</td>", lloc.Html);
+
+            // el detall de 11 marcades canvia de pàgina amb les seves files
+            for (int i = 0; i < 10; i++)
+            {
+                DadesTests.NovaSolicitud("Dietes", 1, new DateTime(2026, 3, 2), 2);
+            }
+            lloc.Post(new Dictionary<string, string> { { C + "txtSolicitud", "" }, { C + "txtData", "" }, { C + "ddlEstat", "Oberta" }, { C + "btnConsultar", "Consultar" } });
+            var marcades = new Dictionary<string, string>();
+            for (int pagina = 1; pagina <= 2; pagina++)
+            {
+                foreach (Match casella in Regex.Matches(lloc.Html, "name=\"([^\"]+chkConsulta)\""))
+                {
+                    marcades[casella.Groups[1].Value] = "on";
+                    lloc.Post(new Dictionary<string, string>(marcades), casella.Groups[1].Value);
+                }
+                if (pagina == 1)
+                {
+                    lloc.Post(new Dictionary<string, string>(marcades), "ctl00$MainContent$gwGridConsultar", "Page$2");
+                    marcades.Clear();
+                }
+            }
+            lloc.Post(new Dictionary<string, string>(marcades) { { C + "btnEditar", "Editar" } });
+            lloc.Post(new Dictionary<string, string>(marcades), "ctl00$MainContent$gwGridDetall", "Page$2");
+            Assert.Contains("gwGridDetall&#39;,&#39;Select$0", lloc.Html);
+            Assert.DoesNotContain("gwGridDetall&#39;,&#39;Select$1", lloc.Html);
         }
     
         [Fact]
