@@ -21,7 +21,7 @@ if [ "${2:-}" = "atura" ]; then
 fi
 mkdir -p "$DIR"
 atura
-WEB="$PWD/003_GestioDespeses/src/GestioDespeses"
+WEB="$PWD/GestioDespeses"
 if [ -n "${2:-}" ]; then
     rm -rf "$DIR/web"
     cp -r "$WEB" "$DIR/web"

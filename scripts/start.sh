@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 EXTRA_PAQUETS="mono-fastcgi-server4 nginx-light xvfb xdotool imagemagick" scripts/setup.sh
-dotnet build 003_GestioDespeses/GestioDespeses.csproj
+dotnet build GestioDespeses/GestioDespeses.csproj
 BUSTIA=/tmp/gestiodespeses-correu
 mkdir -p "$BUSTIA"/{tmp,new,cur}
 /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$BUSTIA" &
