@@ -65,9 +65,9 @@ namespace Dades
 
         public List<DBCALENDARI> GetFestius()
         {
-            using(var gesitoSolicituds = new SolicitudsEntities())
+            using(var gestioSolicituds = new SolicitudsEntities())
             {
-                var query = gesitoSolicituds.DBCALENDARI.Where(cal => cal.CALDIESFESTIUS != null  );
+                var query = gestioSolicituds.DBCALENDARI.Where(cal => cal.CALDIESFESTIUS != null  );
 
                 return query.ToList();
             }

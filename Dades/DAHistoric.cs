@@ -11,7 +11,7 @@ namespace Dades
         #region "PRIVAT"
 
         /// <summary>
-        /// Obté l'últim número de q r d'una tipologia.
+        /// Obté l'últim número de sol·licitud tancada d'una tipologia.
         /// </summary>
         /// <param name="tipologia">Tipologia</param>
         /// <returns>Últim id del historic</returns>

@@ -12,9 +12,9 @@ namespace GestioDespeses
     public partial class Autoritzar : System.Web.UI.Page
     {
         //La selecció és de la sessió de cada responsable, i el motiu de cada petició
-        ArrayList ar
+        ArrayList seleccionades
         {
-            get { return (ArrayList)(Session["Autoritzar.ar"] ?? (Session["Autoritzar.ar"] = new ArrayList())); }
+            get { return (ArrayList)(Session["Autoritzar.seleccionades"] ?? (Session["Autoritzar.seleccionades"] = new ArrayList())); }
         }
         string motiu = string.Empty;
 
@@ -52,10 +52,10 @@ namespace GestioDespeses
 
             if (chk.Checked)
             {
-                ar.Add(gwGridDetallAutoritzar.Rows[gvr.RowIndex].Cells[1].Text);///Afegeix al ArrayList "ar" ,en el indexRow que es trobi el chk seleccionat, la posició 1 corresponent al codi de solicitud.
+                seleccionades.Add(gwGridDetallAutoritzar.Rows[gvr.RowIndex].Cells[1].Text);///Afegeix al ArrayList "seleccionades" ,en el indexRow que es trobi el chk seleccionat, la posició 1 corresponent al codi de solicitud.
             }
             else
-                ar.Remove(gwGridDetallAutoritzar.Rows[gvr.RowIndex].Cells[1].Text);//Treu del arrayList "ar" las peticions rebutjadas.
+                seleccionades.Remove(gwGridDetallAutoritzar.Rows[gvr.RowIndex].Cells[1].Text);//Treu del arrayList "seleccionades" las peticions rebutjadas.
         }
         
         /// <summary>
@@ -92,9 +92,9 @@ namespace GestioDespeses
         {
             int idSol = 0;
 
-            for (int i = 0; i < ar.Count; i++)///For para recorrer las solicitudes y rellenarlo en un alista y poderlo modificar y que se produzca todo con el mismo estado
+            for (int i = 0; i < seleccionades.Count; i++)///For para recorrer las solicitudes y rellenarlo en un alista y poderlo modificar y que se produzca todo con el mismo estado
             {
-                int id = Convert.ToInt32(ar[i].ToString());
+                int id = Convert.ToInt32(seleccionades[i].ToString());
                 idSol = Negoci.BLSolicitud.UpdateEstatSolicitud(id);
 
                 if (idSol > 0)
@@ -108,7 +108,7 @@ namespace GestioDespeses
                     Label1.Text = "*Autorització incorrecte";
                 }
             }
-            ar.Clear();
+            seleccionades.Clear();
             OmplirGrid();
         }
         /// <summary>
@@ -118,9 +118,9 @@ namespace GestioDespeses
         {
             int idSol = 0;
 
-            for (int i = 0; i < ar.Count; i++)///For para recorrer las solicitudes y rellenarlo en un alista y poderlo modificar y que se produzca todo con el mismo estado
+            for (int i = 0; i < seleccionades.Count; i++)///For para recorrer las solicitudes y rellenarlo en un alista y poderlo modificar y que se produzca todo con el mismo estado
             {
-                int id = Convert.ToInt32(ar[i].ToString());
+                int id = Convert.ToInt32(seleccionades[i].ToString());
                 idSol = Negoci.BLSolicitud.UpdateEstatSolicitudRebutjar(id, motiu);
 
                 if (idSol > 0)
@@ -135,7 +135,7 @@ namespace GestioDespeses
                 } 
             }
             txtMotiu.InnerText = string.Empty;
-            ar.Clear();
+            seleccionades.Clear();
             OmplirGrid();
           
         }
@@ -148,7 +148,7 @@ namespace GestioDespeses
         {
             try
             {
-                int soliPendents = 0;
+                int idNoPendent = 0;
                 
                 btnTancar.Visible = true;
                 NetejarCamps();
@@ -177,10 +177,10 @@ namespace GestioDespeses
 
                 foreach (GridViewRow dr in gwGridDetallAutoritzar.Rows)
                 {
-                    int estat = Convert.ToInt32(gwGridDetallAutoritzar.Rows[dr.RowIndex].Cells[1].Text);
-                    soliPendents = Negoci.BLSolicitud.GetSolicitudIdPendent(estat);
+                    int idSolicitud = Convert.ToInt32(gwGridDetallAutoritzar.Rows[dr.RowIndex].Cells[1].Text);
+                    idNoPendent = Negoci.BLSolicitud.GetSolicitudIdPendent(idSolicitud);
 
-                    if (soliPendents != 0)
+                    if (idNoPendent != 0)
                     {
                         CheckBox chkO = (CheckBox)dr.FindControl("chkConsulta");
                         chkO.Enabled = false;

@@ -41,9 +41,9 @@ namespace GestioDespeses
 
         DataTable dades = clsDataTable.TaulaEditar();
         //La selecció i el resultat de la cerca són de la sessió de cada usuari
-        private ArrayList ar
+        private ArrayList seleccionades
         {
-            get { return (ArrayList)(Session["Consultar.ar"] ?? (Session["Consultar.ar"] = new ArrayList())); }
+            get { return (ArrayList)(Session["Consultar.seleccionades"] ?? (Session["Consultar.seleccionades"] = new ArrayList())); }
         }
         private List<DBSOLICITUD> llista
         {
@@ -73,8 +73,8 @@ namespace GestioDespeses
             System.Web.UI.WebControls.CheckBox ch = (System.Web.UI.WebControls.CheckBox)sender;
             System.Web.UI.WebControls.GridViewRow rw = (System.Web.UI.WebControls.GridViewRow)ch.NamingContainer;
 
-            if (ch.Checked) ar.Add(gwGridConsultar.Rows[rw.RowIndex].Cells[1].Text); //pel valor del camp idSolicitud
-            else ar.Remove(gwGridConsultar.Rows[rw.RowIndex].Cells[1].Text);            
+            if (ch.Checked) seleccionades.Add(gwGridConsultar.Rows[rw.RowIndex].Cells[1].Text); //pel valor del camp idSolicitud
+            else seleccionades.Remove(gwGridConsultar.Rows[rw.RowIndex].Cells[1].Text);            
         }
 
         protected void gwGridConsultar_PageIndexChanged(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace GestioDespeses
                 var estat = ddlEstat.SelectedValue;
                 var dni = lbDNIUsuari.Text;
 
-                ar.Clear();
+                seleccionades.Clear();
                 gwConsultar.Visible = true;
 
                 if (num != string.Empty || data != string.Empty || estat != string.Empty)
@@ -154,13 +154,13 @@ namespace GestioDespeses
                     llista = BLSolicitud.GetAllSolicitudsSenseFiltre(dni);
                     OmplirGrid();
                 }
-                int quantitat = 0;
+                int idNoOberta = 0;
 
                 foreach (System.Web.UI.WebControls.GridViewRow row in gwGridConsultar.Rows)
                 {
                     var idsol = Convert.ToInt32(gwGridConsultar.Rows[row.RowIndex].Cells[1].Text);
-                    quantitat = BLSolicitud.GetSolicitudIdNoOberta(idsol);
-                    if (quantitat != 0)
+                    idNoOberta = BLSolicitud.GetSolicitudIdNoOberta(idsol);
+                    if (idNoOberta != 0)
                     {
                         var chk = (System.Web.UI.WebControls.CheckBox)row.FindControl("chkConsulta");
                         chk.Enabled = false;
@@ -179,9 +179,9 @@ namespace GestioDespeses
             dades.Rows.Clear();
             dades.AcceptChanges();
 
-            for (int i = 0; i < ar.Count; i++)
+            for (int i = 0; i < seleccionades.Count; i++)
             {
-                int soliId = Convert.ToInt32(ar[i].ToString()); //valor de l'idsolicitud
+                int soliId = Convert.ToInt32(seleccionades[i].ToString()); //valor de l'idsolicitud
                 var rdr = BLSolicitud.GetSolicitudsEditar(soliId);
 
                 foreach (DBSOLICITUD soli in rdr)
@@ -198,12 +198,12 @@ namespace GestioDespeses
             try
             {
                 var z = 0;
-                for (int i = ar.Count - 1; i >= 0; i--)
+                for (int i = seleccionades.Count - 1; i >= 0; i--)
                 {
-                    int soliId = Convert.ToInt32(ar[i].ToString());
+                    int soliId = Convert.ToInt32(seleccionades[i].ToString());
                     z = soliId;
                     BLSolicitud.EliminarSolicitud(soliId);
-                    ar.Remove(ar[i].ToString());
+                    seleccionades.Remove(seleccionades[i].ToString());
                     if (z == 1)
                     {
                         i = -1;

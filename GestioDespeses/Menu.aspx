@@ -26,8 +26,8 @@
         <ajax:ListSearchExtender ID="DropDownList1_ListSearchExtender" runat="server" TargetControlID="DropDownList1" PromptText="Escrigui per cercar" />
     </p>
     <p>
-        <asp:Label ID="lbDesripcio" runat="server" Text="Descripció:" AssociatedControlID="txtDescipcio" />
-        <asp:TextBox ID="txtDescipcio" runat="server" TextMode="MultiLine" />
+        <asp:Label ID="lbDescripcio" runat="server" Text="Descripció:" AssociatedControlID="txtDescripcio" />
+        <asp:TextBox ID="txtDescripcio" runat="server" TextMode="MultiLine" />
     </p>
     <p>
         <asp:Label ID="lbArxiu" runat="server" Text="Arxiu:" AssociatedControlID="FileUpload1" />

@@ -136,7 +136,7 @@ namespace GestioDespeses
                 idUsuari = idUsu,
                 idTipologia = idTip,
                 idCalendari = idCal,
-                descripcio = txtDescipcio.Text,
+                descripcio = txtDescripcio.Text,
                 import = Convert.ToSingle(txtImport.Text),
                 dataDespesa = Convert.ToDateTime(txtData.Text),
                 arxiu = HiHaArxiu(),
@@ -258,7 +258,7 @@ namespace GestioDespeses
             txtImport.Text = Convert.ToString(sol.SOLIMPORT);
             txtData.Text = Convert.ToString(sol.SOLDATADESPESA.Value.ToShortDateString());
             DropDownList1.SelectedValue = tip;
-            txtDescipcio.Text = Convert.ToString(sol.SOLDESCRIPCIO);
+            txtDescripcio.Text = Convert.ToString(sol.SOLDESCRIPCIO);
         }
 
         //NETEJAR DADES
@@ -267,14 +267,14 @@ namespace GestioDespeses
             txtImport.Text = string.Empty;
             txtData.Text = string.Empty;
             DropDownList1.SelectedValue = string.Empty;
-            txtDescipcio.Text = string.Empty;
+            txtDescripcio.Text = string.Empty;
             FileUpload1.Dispose();
         }
 
         //COMPROVAR VALIDACIONS UN CAMP BUIT I RETORN FALSE
         private bool ComprovarValidacions()
         {
-            if (txtImport.Text != string.Empty && txtData.Text != string.Empty && DropDownList1.SelectedValue != string.Empty && txtDescipcio.Text != string.Empty)
+            if (txtImport.Text != string.Empty && txtData.Text != string.Empty && DropDownList1.SelectedValue != string.Empty && txtDescripcio.Text != string.Empty)
                 return true;
             else
                 return false;

@@ -19,8 +19,8 @@ namespace GestioDespeses
         protected global::System.Web.UI.WebControls.DropDownList DropDownList1;
         protected global::System.Web.UI.WebControls.EntityDataSource EntityDataSource1;
         protected global::AjaxControlToolkit.ListSearchExtender DropDownList1_ListSearchExtender;
-        protected global::System.Web.UI.WebControls.Label lbDesripcio;
-        protected global::System.Web.UI.WebControls.TextBox txtDescipcio;
+        protected global::System.Web.UI.WebControls.Label lbDescripcio;
+        protected global::System.Web.UI.WebControls.TextBox txtDescripcio;
         protected global::System.Web.UI.WebControls.Label lbArxiu;
         protected global::System.Web.UI.WebControls.FileUpload FileUpload1;
         protected global::System.Web.UI.WebControls.RegularExpressionValidator RegularExpressionValidator1;

@@ -35,7 +35,7 @@ namespace Tests
         private string NovaSolicitud(string boto, string descripcio)
         {
             lloc.Get("/Menu.aspx");
-            return lloc.Post(new Dictionary<string, string> { { C + "txtImport", "12,5" }, { C + "txtData", "05/03/2026" }, { C + "DropDownList1", "Dietes" }, { C + "txtDescipcio", descripcio }, { C + boto, boto } },
+            return lloc.Post(new Dictionary<string, string> { { C + "txtImport", "12,5" }, { C + "txtData", "05/03/2026" }, { C + "DropDownList1", "Dietes" }, { C + "txtDescripcio", descripcio }, { C + boto, boto } },
                 fitxer: "factura.pdf", contingut: new byte[] { 37, 80, 68, 70 });
         }
 
@@ -88,7 +88,7 @@ namespace Tests
             // el Menu, sense sessió, no desa res
             lloc.Get("/Menu.aspx");
             anonim = new Lloc { Html = lloc.Html, Url = lloc.Url };
-            anonim.Post(new Dictionary<string, string> { { C + "txtImport", "1" }, { C + "txtData", "05/03/2026" }, { C + "DropDownList1", "Dietes" }, { C + "txtDescipcio", "Dinar" }, { C + "btnGuardar", "Guardar" } });
+            anonim.Post(new Dictionary<string, string> { { C + "txtImport", "1" }, { C + "txtData", "05/03/2026" }, { C + "DropDownList1", "Dietes" }, { C + "txtDescripcio", "Dinar" }, { C + "btnGuardar", "Guardar" } });
             Assert.EndsWith("/Account/Login.aspx", anonim.Url);
             Assert.False(BLSolicitud.Existeix(1000));
         }

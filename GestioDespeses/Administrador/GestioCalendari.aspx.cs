@@ -46,9 +46,9 @@ namespace GestioDespeses.Administrador
 
                     festiu = System.DateTime.Parse(Calendar1.SelectedDate.ToString());
 
-                    int IsFestiu = Negoci.BLCalendari.IsFestiu(festiu);//aqui miro si la data esta marcada o no com a festiu
+                    int idFestiu = Negoci.BLCalendari.IsFestiu(festiu);//aqui miro si la data esta marcada o no com a festiu
 
-                    if (IsFestiu > 0)//si aquesta data es festiu, no deixara tornar a inserirla
+                    if (idFestiu > 0)//si aquesta data es festiu, no deixara tornar a inserirla
                     {
 
                         System.Windows.Forms.MessageBox.Show("Aquesta data ja esta marcada com a festiu", "Festiu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);

@@ -66,14 +66,14 @@ namespace GestioDespeses
                     foreach (DBSOLICITUD sol in solicituds)
                     {
                         //Descripció de la tipologia
-                        string IDTipologia = BLTipologia.GetDescripcioTipologia(sol.IDTIPOLOGIA);
+                        string descripcioTipologia = BLTipologia.GetDescripcioTipologia(sol.IDTIPOLOGIA);
 
                         //Descripció del departament
-                        string IDDepartament = BLDepartament.GetDescripcioDepartament(usu.IDDEPARTAMENT);
+                        string descripcioDepartament = BLDepartament.GetDescripcioDepartament(usu.IDDEPARTAMENT);
 
                         dades.Rows.Add(usu.USUDNI, usu.USUCOGNOM, sol.IDSOLICITUD, sol.SOLESTAT, Convert.ToDateTime(sol.SOLDATADESPESA).ToShortDateString(),
-                                      IDTipologia, sol.SOLDESCRIPCIO, sol.SOLIMPORT, sol.SOLNUMREGISTRE, Convert.ToDateTime(sol.SOLDATAALTA).ToShortDateString(),
-                                      Convert.ToDateTime(sol.SOLDATAFI).ToShortDateString(), sol.SOLARXIU, IDDepartament);
+                                      descripcioTipologia, sol.SOLDESCRIPCIO, sol.SOLIMPORT, sol.SOLNUMREGISTRE, Convert.ToDateTime(sol.SOLDATAALTA).ToShortDateString(),
+                                      Convert.ToDateTime(sol.SOLDATAFI).ToShortDateString(), sol.SOLARXIU, descripcioDepartament);
                     }
                 }
             }

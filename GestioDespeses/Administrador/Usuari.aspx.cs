@@ -139,7 +139,7 @@ namespace GestioDespeses.Administrador
        private void GuardarDades()
         {
             //Convertim la selecció del dropdownlist de Departament a int
-            int idDespart = int.Parse(DropDownList1.SelectedValue);
+            int idDepartament = int.Parse(DropDownList1.SelectedValue);
 
             //Convertim la selecció del dropdownlist de Rols a int
             int idRolUsuari = int.Parse(DropDownList2.SelectedValue);
@@ -154,7 +154,7 @@ namespace GestioDespeses.Administrador
                 clau = txtClau.Text,
                 pregunta = txtPregunta.Text,
                 resposta = txtResposta.Text,
-                idDepartament = idDespart,
+                idDepartament = idDepartament,
                 idRol = idRolUsuari
             };
 

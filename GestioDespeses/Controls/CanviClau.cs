@@ -8,7 +8,7 @@ using System.ComponentModel;
 namespace GestioDespeses.Controls
 {
     [DefaultProperty("Text")]
-    [ToolboxData("<{0}:GestioDespeses runat=server></{0}:GestioDespeses>")]
+    [ToolboxData("<{0}:CanviClau runat=server></{0}:CanviClau>")]
 
     public class CanviClau : System.Web.UI.WebControls.WebControl
     {
@@ -60,13 +60,13 @@ namespace GestioDespeses.Controls
 
         private string segur(string tbText)
         {
-            string tillo;
+            string caracter;
             conta = 0;
 
             for (int i = 0; i < tbText.Length; i++)
             {
-                tillo = tbText[i].ToString();
-                if (tillo.Equals("@") || tillo.Contains("#") || tillo.Contains("$") || tillo.Contains("%") || tillo.Contains("&"))
+                caracter = tbText[i].ToString();
+                if (caracter.Equals("@") || caracter.Contains("#") || caracter.Contains("$") || caracter.Contains("%") || caracter.Contains("&"))
                 {
                     conta++;
                 }
