@@ -38,7 +38,6 @@ namespace Dades
             {
                 using (SolicitudsEntities SolicitudsEntities = new SolicitudsEntities(ConfigurationManager.ConnectionStrings["SolicitudsEntities"].ToString()))
                 {
-                    DBARXIUSOLICITUD dBarxiu = new DBARXIUSOLICITUD();
                     SolicitudsEntities.DBARXIUSOLICITUD.AddObject(new DBARXIUSOLICITUD()
                     {
                         IDARXIU = idArxiu(),

@@ -147,8 +147,6 @@ namespace Dades
         /// <returns>Import</returns>
         public Single GetHistoricImport(string tipologia, DateTime? dataAlta, DateTime? dataFi)
         {
-            DATipologia daTipologia = new DATipologia();
-
             try
             {
                 //Context de dades.
@@ -158,8 +156,6 @@ namespace Dades
 
                     if (tipologia != String.Empty && !dataAlta.HasValue && !dataFi.HasValue)
                     {
-                        int tip = daTipologia.GetIdTipologia(tipologia);
-
                         //Càlcul import.
                         result = (from sol in dbHistoric.DBSOLICITUD
                                   join tip1 in dbHistoric.DBTIPOLOGIA on
@@ -246,7 +242,7 @@ namespace Dades
                     }
                     if (tipologia != String.Empty && dataAlta.HasValue && dataFi.HasValue)
                     {
-                        ObjectSet<DBSOLICITUD> dbSolicituds = dbHistoric.DBSOLICITUD; ;
+                        ObjectSet<DBSOLICITUD> dbSolicituds = dbHistoric.DBSOLICITUD;
                         ObjectSet<DBTIPOLOGIA> dbTipologies = dbHistoric.DBTIPOLOGIA;
 
                         var q = from sol in dbSolicituds

@@ -20,7 +20,6 @@ namespace Dades
         {
             try
             {
-                var _incidencies = new List<DBINCIDENCIES>();
                 using (SolicitudsEntities SolicitudsEntities = new SolicitudsEntities())
                 {
                     var res = SolicitudsEntities.DBINCIDENCIES.Where(inc => inc.INCESTAT == "Oberta");
@@ -121,7 +120,7 @@ namespace Dades
         private void enviarMail(Entities.clsIncidencies inc)
         {
             MailMessage mail = new MailMessage();
-            mail.Subject = string.Format("Resposta a la inciència" + inc.idIncidencia);
+            mail.Subject = "Resposta a la inciència" + inc.idIncidencia;
             DAUsuari usuari = new Dades.DAUsuari();
             mail.To.Add(new MailAddress(usuari.GetMail(inc.idUsuari)));
             mail.From = new MailAddress("incidencies@empresa.example", "Nom Empresa");
@@ -133,7 +132,7 @@ namespace Dades
             mail.Body += System.Environment.NewLine;
             mail.Body += inc.resposta;
             mail.Body += System.Environment.NewLine;
-            mail.Body += string.Format("Company corp.");
+            mail.Body += "Company corp.";
             using (SmtpClient client = new SmtpClient(ConfigurationManager.AppSettings["ServidorSmtp"], Convert.ToInt32(ConfigurationManager.AppSettings["PortSmtp"])))
             {
                 client.Credentials = new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");

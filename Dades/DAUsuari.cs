@@ -176,7 +176,6 @@ namespace Dades
         {
             try
             {
-                int idUsuari = this.idUsuari();
                 using (var ctx = new SolicitudsEntities())
                 {
                     var user = ctx.DBUSUARI.Where(usuari => usuari.IDUSUARI == usu.idUsuari).FirstOrDefault();

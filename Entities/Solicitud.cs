@@ -93,20 +93,7 @@ namespace Entities
         public virtual DateTime? dataAlta
         {
             get { return _dataAlta; }
-            set
-            {
-                if (_dataAlta != value)
-                {
-                    if (dataAlta != value)
-                    {
-                        _dataAlta = value;
-                    }
-                    else
-                    {
-                        _dataAlta = value;
-                    }
-                }
-            }
+            set { _dataAlta = value; }
         }
     }
 }

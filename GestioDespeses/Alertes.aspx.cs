@@ -94,7 +94,7 @@ namespace GestioDespeses
             DBUSUARI usu;
             foreach (DBINCIDENCIES item in inci)
             {
-                usu = BLUsuari.GetDni((int)item.IDUSUARI);
+                usu = BLUsuari.GetDni(item.IDUSUARI);
                 dades.Rows.Add(item.IDINCIDENCIA, usu.USUDNI, usu.USUCOGNOM, item.INCBREUDESCRIPCIO, item.INCESTAT, item.INCALTA.ToShortDateString());
             }
             //Dades del DataTable al GridView
@@ -105,14 +105,14 @@ namespace GestioDespeses
         private void CarregarDades(int idIncidencia)
         {
             DBINCIDENCIES incid = BLIncidencies.GetIncidenciesId(idIncidencia);
-            DBUSUARI usu = BLUsuari.GetDni((int)incid.IDUSUARI);
+            DBUSUARI usu = BLUsuari.GetDni(incid.IDUSUARI);
 
             lbInci.Text = Convert.ToString(incid.IDINCIDENCIA);
-            lbDNIUsuari.Text = Convert.ToString(usu.USUDNI);
-            lbNomUsuari.Text = Convert.ToString(usu.USUCOGNOM);
-            txtEmailUsuari.Text = Convert.ToString(usu.USUEMAIL);
+            lbDNIUsuari.Text = usu.USUDNI;
+            lbNomUsuari.Text = usu.USUCOGNOM;
+            txtEmailUsuari.Text = usu.USUEMAIL;
             lbBreuDes.Text = incid.INCBREUDESCRIPCIO;
-            lbDataAltaInc.Text = Convert.ToString(incid.INCALTA.ToShortDateString());
+            lbDataAltaInc.Text = incid.INCALTA.ToShortDateString();
             txtDetallDes.InnerText = incid.INCDESCRIPCIO;
         }
 

@@ -197,14 +197,12 @@ namespace GestioDespeses
         {
             try
             {
-                var z = 0;
                 for (int i = seleccionades.Count - 1; i >= 0; i--)
                 {
                     int soliId = Convert.ToInt32(seleccionades[i].ToString());
-                    z = soliId;
                     BLSolicitud.EliminarSolicitud(soliId);
                     seleccionades.Remove(seleccionades[i].ToString());
-                    if (z == 1)
+                    if (soliId == 1)
                     {
                         i = -1;
                     }

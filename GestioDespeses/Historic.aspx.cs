@@ -63,7 +63,7 @@ namespace GestioDespeses
 
             for (int i = 0; i < llista.Count; i++)
             {
-                int idSol = Convert.ToInt32(llista.ElementAt(i).IDSOLICITUD);
+                int idSol = llista.ElementAt(i).IDSOLICITUD;
                 List<DBSOLICITUD> rdr = BLConsultaHistoric.GetSolicitudsHistoric(idSol);
                 List<DBUSUARI> rdr2 = BLUsuari.GetDniUsuari(idSol);
                 

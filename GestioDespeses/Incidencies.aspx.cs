@@ -32,8 +32,7 @@ namespace GestioDespeses
             {
                 if (txtDNI.Text != string.Empty & txtNom.Text != string.Empty & txtEmail.Text != string.Empty & txtBreuDescripcio.Text != string.Empty & TextArea1.InnerText != string.Empty)
                 {
-                    var incidencia = new clsIncidencies();
-                    incidencia = CarregarDades();
+                    var incidencia = CarregarDades();
 
                     if (incidencia.idUsuari <= 0)
                     {

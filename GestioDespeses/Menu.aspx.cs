@@ -58,7 +58,7 @@ namespace GestioDespeses
                 {
                     int idSol = GuardarDades();
                     string numRegistre = Negoci.BLSolicitud.UpdateEstatSolicitudAutoritzar(idSol);
-                    missatge = string.Format("alert('Sol·licitud {0} enviada correctament amb el número de registre {1}')", Convert.ToString(idSol), numRegistre);
+                    missatge = string.Format("alert('Sol·licitud {0} enviada correctament amb el número de registre {1}')", idSol, numRegistre);
                     //Se envia un missatge
                     ScriptManager.RegisterStartupScript(this, typeof(Page), "Info", missatge, true);
                     //Buida els camps
@@ -93,7 +93,7 @@ namespace GestioDespeses
                     }
                     else
                     {
-                        missatge = string.Format("alert('Sol·licitud creada amb el número {0}')", Convert.ToString(idSol));
+                        missatge = string.Format("alert('Sol·licitud creada amb el número {0}')", idSol);
                         ScriptManager.RegisterStartupScript(this, typeof(Page), "Info", missatge, true);
                         NetejarDades();//NetejarDades
                     }
@@ -115,7 +115,7 @@ namespace GestioDespeses
         {
             if (Request.Params["id"] != null)
             {
-                Response.Redirect(string.Format("~/Consultar.aspx", new object { }));
+                Response.Redirect("~/Consultar.aspx");
             }
             else
                 NetejarDades();//NetejarDades
@@ -149,9 +149,7 @@ namespace GestioDespeses
         {
             //Variable per recollir l'id de solicitud
             int numSol = 0;
-            string mod = string.Empty;
             string email = lbEmailUsuari.Text.Trim();
-            string hiHaArxiu = string.Empty;
             string nomUsuari = lbNomUsuari.Text.Trim();
             bool existeixSol = Negoci.BLSolicitud.Existeix(IdSolicitud);
 
@@ -183,8 +181,6 @@ namespace GestioDespeses
                 // Crida a la classe Solicitud per passar-li les dades.
                 sol = DadesSolicituds();
 
-                hiHaArxiu = HiHaArxiu();
-
                 int id = Negoci.BLSolicitud.AfegirSolicitud(sol, nomUsuari, email);
 
                 //Guardar l'arxiu
@@ -209,8 +205,6 @@ namespace GestioDespeses
         private byte[] FormatArxiu()
         {
             filename = Path.GetFileName(FileUpload1.PostedFile.FileName);
-            string contentType = Path.GetFileName(FileUpload1.PostedFile.ContentType);
-            string fileExtension = Path.GetExtension(FileUpload1.PostedFile.FileName);
 
             Stream fs = FileUpload1.PostedFile.InputStream;
             byte[] content = new BinaryReader(fs).ReadBytes(FileUpload1.PostedFile.ContentLength);
@@ -256,9 +250,9 @@ namespace GestioDespeses
             List<DBARXIUSOLICITUD> arxiu = Negoci.BLArxiu.GetByArxiu(id);
 
             txtImport.Text = Convert.ToString(sol.SOLIMPORT);
-            txtData.Text = Convert.ToString(sol.SOLDATADESPESA.Value.ToShortDateString());
+            txtData.Text = sol.SOLDATADESPESA.Value.ToShortDateString();
             DropDownList1.SelectedValue = tip;
-            txtDescripcio.Text = Convert.ToString(sol.SOLDESCRIPCIO);
+            txtDescripcio.Text = sol.SOLDESCRIPCIO;
         }
 
         //NETEJAR DADES

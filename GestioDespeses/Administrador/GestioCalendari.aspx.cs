@@ -40,11 +40,7 @@ namespace GestioDespeses.Administrador
                 {
                     string tipusFestiu = DropDownList1.SelectedValue;
                     string tipusFestiu2 = txtTipFesta.Text;
-                    DateTime festiu;
-
-                    festiu = new DateTime();
-
-                    festiu = System.DateTime.Parse(Calendar1.SelectedDate.ToString());
+                    DateTime festiu = Calendar1.SelectedDate;
 
                     int idFestiu = Negoci.BLCalendari.IsFestiu(festiu);//aqui miro si la data esta marcada o no com a festiu
 
@@ -85,9 +81,7 @@ namespace GestioDespeses.Administrador
             {
                 if (TextBox1.Text.Length > 0)//comprobamos que el textbox1 no este buit
                 {
-                    DateTime festiu;
-                    festiu = new DateTime();
-                    festiu = System.DateTime.Parse(TextBox1.Text);
+                    DateTime festiu = System.DateTime.Parse(TextBox1.Text);
 
                     int idCalendari = Negoci.BLCalendari.IsFestiu(festiu);
 
@@ -114,7 +108,7 @@ namespace GestioDespeses.Administrador
 
         protected void Calendar1_SelectionChanged(object sender, EventArgs e)
         {
-            TextBox1.Text = Convert.ToString(Calendar1.SelectedDate.ToShortDateString());
+            TextBox1.Text = Calendar1.SelectedDate.ToShortDateString();
         }
 
         //EN EL ALTA VIA DROPDOWNLIST

@@ -53,7 +53,7 @@ namespace GestioDespeses
             for (int i = 0; i < llista.Count; i++)
             {
                 //agafar el idsolicitud de la llista
-                int idSol = Convert.ToInt32(llista.ElementAt(i).IDSOLICITUD);
+                int idSol = llista.ElementAt(i).IDSOLICITUD;
 
                 //Obtenir les solicituds d'un idsolicitud
                 List<DBSOLICITUD> solicituds = BLConsultaHistoric.GetSolicitudsHistoric(idSol);
