@@ -58,7 +58,6 @@ namespace GestioDespeses
         protected void gwGridHistoric_SelectedIndexChanging(object sender, EventArgs e)
         {
             divGridDetall.Visible = true;
-            var tip = ddlTipologia.SelectedValue;
             dades = clsDataTable.TaulaDetallHistoric();
 
             for (int i = 0; i < llista.Count; i++)

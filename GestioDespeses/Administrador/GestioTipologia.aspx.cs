@@ -28,7 +28,6 @@ namespace GestioDespeses.Administrador
         protected void btnEliminar_Click(object sender, EventArgs e)
         {
             string idText = ddlTipologia.SelectedValue;
-            string descripcio = txtTipologia.Text;
 
             if (idText.Length > 0)//si idText no esta buit ens elimina
             {

@@ -179,8 +179,7 @@ namespace GestioDespeses.Administrador
         {
             try
             {
-                int idUsuariEdit = 0;
-                idUsuariEdit = Convert.ToInt32(((TextBox)fvUsuario.FindControl("txtIdUsuari")).Text);
+                int idUsuariEdit = Convert.ToInt32(((TextBox)fvUsuario.FindControl("txtIdUsuari")).Text);
                 EditarDades(idUsuariEdit);
 
             }

@@ -11,7 +11,7 @@ namespace GestioDespeses.Controls
         public static void MantenirSeleccio(GridView grid)
         {
             var clicats = new List<int>();
-            foreach (GridViewRow item in grid.Rows.Cast<GridViewRow>())
+            foreach (GridViewRow item in grid.Rows)
             {
                 var chkConsulta = (CheckBox)item.FindControl("chkConsulta");
                 if (chkConsulta.Checked)
@@ -42,7 +42,7 @@ namespace GestioDespeses.Controls
 
             for (int i = 0; i < seleccionats.Count; i++)
             {
-                foreach (GridViewRow item in grid.Rows.Cast<GridViewRow>())
+                foreach (GridViewRow item in grid.Rows)
                 {
                     if (seleccionats[i].ToString() == item.Cells[1].Text)
                     {
