@@ -33,7 +33,7 @@
         <asp:Label ID="lbArxiu" runat="server" Text="Arxiu:" AssociatedControlID="FileUpload1" />
         <asp:FileUpload ID="FileUpload1" runat="server" />
         <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="FileUpload1" ValidationExpression="^.*\.(pdf|PDF|jpg|JPG|png|PNG|txt|TXT|doc|DOC|docx|DOCX|xls|XLS|xlsx|XLSX)$" ErrorMessage="Tipus d'arxiu no admès" />
-        <asp:Label ID="lbErrorArxiu" runat="server" Text="(pdf, imatge, text o document; fins a 8000 bytes)" />
+        <asp:Label ID="lbErrorArxiu" runat="server" Text="(pdf, imatge, text o document)" />
     </p>
     <p>
         <asp:Button ID="btnAutoritzar" runat="server" Text="Autoritzar" OnClick="btnAutoritzar_Click1" />
